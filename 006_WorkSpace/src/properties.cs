@@ -1,4 +1,3 @@
-using VisiElements;
 using System.Windows.Forms;
 
 namespace WorkSpace
