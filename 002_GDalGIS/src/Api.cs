@@ -90,6 +90,14 @@ namespace GDalGIS
 	
 		[DllImport ("gdal12.dll",
 			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
+		public static extern int OGR_L_SetNextByIndex(IntPtr lay_h,long f_indx);
+
+		[DllImport ("gdal12.dll",
+			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
+		public static extern IntPtr OGR_L_GetNextFeature(IntPtr lay_h);
+
+		[DllImport ("gdal12.dll",
+			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
 		public static extern IntPtr OGR_F_GetGeometryRef(IntPtr feature_h);
 		
 		[DllImport ("gdal12.dll",
@@ -121,13 +129,21 @@ namespace GDalGIS
 			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
 		public static extern int OGR_G_GetGeometryCount(IntPtr geom_h);
 
-		[DllImport ("gdal12.dll",
+		[DllImport ("gdal12.dll", EntryPoint="OGR_G_GetX",
 			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
-		public static extern float OGR_G_GetX(IntPtr geom_h,int i);
+		public static extern double OGR_G_GetX_api(IntPtr geom_h,int i);
+		public static float OGR_G_GetX(IntPtr geom_h,int i)
+		{
+			return (float)OGR_G_GetX_api(geom_h,i);
+		}
 
-		[DllImport ("gdal12.dll",
+		[DllImport ("gdal12.dll", EntryPoint="OGR_G_GetY",
 			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
-		public static extern float OGR_G_GetY(IntPtr geom_h,int i);
+		public static extern double OGR_G_GetY_api(IntPtr geom_h,int i);
+		public static float OGR_G_GetY(IntPtr geom_h,int i)
+		{
+			return (float)OGR_G_GetY_api(geom_h,i);
+		}
 		
 		
 		[DllImport ("gdal12.dll",
@@ -141,6 +157,10 @@ namespace GDalGIS
 		[DllImport ("gdal12.dll",
 			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
 		public static extern int OSRSetProjCS(IntPtr hSRS, [MarshalAs(UnmanagedType.LPStr)] string pszName);
+
+		[DllImport ("gdal12.dll",
+			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
+		public static extern void OSRSetAxisMappingStrategy(IntPtr hSRS, int strategy);
 
 		[DllImport ("gdal12.dll",
 			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]

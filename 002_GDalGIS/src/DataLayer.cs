@@ -32,6 +32,7 @@ namespace GDalGIS
 			{
 				m_canvas_model.DeleteItem(sh_id);
 			}
+			if(lay!=null) lay.Items.Clear(); // a multipolygon's parts before its last
 		}
 	
 		private int m_first_row=0;
@@ -55,7 +56,7 @@ namespace GDalGIS
 			foreach(int sh_id in m_shapes)
 			{
 				int indx=m_shapes.BinarySearch(sh_id);
-				IntPtr feature_h = Api.OGR_L_GetFeature(m_lay_h,indx);
+				IntPtr feature_h = getFeature(indx);
 				if(feature_h!=IntPtr.Zero)
 				{
 					string field_str=Api.OGR_F_GetFieldAsString(feature_h,field_indx);
@@ -87,7 +88,7 @@ namespace GDalGIS
 			tab.Rows.Clear();
 			for(int indx=m_first_row;indx<m_last_row;indx++)
 			{
-				IntPtr feature_h = Api.OGR_L_GetFeature(m_lay_h,indx);
+				IntPtr feature_h = getFeature(indx);
 				IntPtr geom_h = Api.OGR_F_GetGeometryRef(feature_h);
 				string geom_name = Api.OGR_G_GetGeometryName(geom_h);
 			
@@ -207,7 +208,7 @@ namespace GDalGIS
 			for (int feat_ind=0;feat_ind<num_features; feat_ind++) 
 			{
 
-				IntPtr feature_h = Api.OGR_L_GetFeature(m_lay_h,feat_ind);
+				IntPtr feature_h = getFeature(feat_ind);
 				IntPtr geom_h = Api.OGR_F_GetGeometryRef(feature_h);
 				string geom_name = Api.OGR_G_GetGeometryName(geom_h);
 				
@@ -243,6 +244,13 @@ namespace GDalGIS
 			return readRows(m_first_row,m_rows_num);
 		}
 		
+		// the feature at a position of the layer (OGR_L_GetFeature takes a feature id)
+		private IntPtr getFeature(int indx)
+		{
+			Api.OGR_L_SetNextByIndex(m_lay_h,indx);
+			return Api.OGR_L_GetNextFeature(m_lay_h);
+		}
+		
 		public int getShapeID(int row)
 		{
             
@@ -255,10 +263,10 @@ namespace GDalGIS
 		}
 		public Hashtable getDataRowOfShape(int sh_indx)
 		{
-			if(sh_indx>=m_num_of_features) return null;
 			int indx=m_shapes.BinarySearch(sh_indx);
+			if(indx<0||indx>=m_num_of_features) return null;
 					
-			IntPtr feature_h=Api.OGR_L_GetFeature(m_lay_h,indx);
+			IntPtr feature_h=getFeature(indx);
 					
 			DataTable tab=m_ds.Tables[m_lay_name];
 			Hashtable keys_values=new Hashtable();

@@ -46,6 +46,7 @@ namespace GDalGIS
 			
 			DataLayer lay=new DataLayer(hLayer,ds,m_canvas_model,lay_name);
 			m_layers.Add(lay_name,lay);
+			m_layer_to_data_sources.Add(lay_name,ogr_data_h);
 			lay.load();
 			return true;
 		}

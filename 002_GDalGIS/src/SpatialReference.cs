@@ -11,6 +11,7 @@ namespace GDalGIS
 		public SpatialReference()
 		{
 			m_ref=Api.OSRNewSpatialReference();
+			Api.OSRSetAxisMappingStrategy(m_ref,0); // OAMS_TRADITIONAL_GIS_ORDER: x is longitude
 		}
 		public bool SetProjCS(string cs)
 		{

@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using System.Security;
 
 internal class Module {
@@ -18,19 +19,19 @@ internal class Module {
     public extern static unsafe void DestructDriver(GDALDriver* p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public extern static unsafe void DestructDriverManager(GDALDriverManager* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdal12.dll", EntryPoint="GDALGetRasterXSize", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
     public extern static unsafe int GetRasterXSize(GDALDataset* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdal12.dll", EntryPoint="GDALGetRasterYSize", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
     public extern static unsafe int GetRasterYSize(GDALDataset* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdal12.dll", EntryPoint="GDALOpen", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
     public extern static unsafe void* GDALOpen(sbyte* p0, int p1);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdal12.dll", EntryPoint="GDALAllRegister", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
     public extern static void GDALAllRegister();
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public extern static unsafe void VSIFree(void* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdal12.dll", EntryPoint="GDALClose", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
     public extern static unsafe void CloseDataset(void* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdal12.dll", EntryPoint="GDALRasterIO", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
     public extern static unsafe int RasterIO(GDALRasterBand* p0, int p1, int p2, int p3, int p4, int p5, void* p6, int p7, int p8, int p9, int p10, int p11);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public extern static unsafe void* OperatorNew(uint p0);
@@ -40,12 +41,16 @@ internal class Module {
     public extern static unsafe int GetBandXSize(GDALRasterBand* p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public extern static unsafe int GetBandYSize(GDALRasterBand* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdal12.dll", EntryPoint="GDALComputeRasterMinMax", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
     public extern static unsafe void GDALComputeRasterMinMax(void* p0, int p1, double* p2);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public extern static unsafe void GetBlockSize(GDALRasterBand* p0, int* p1, int* p2);
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdal12.dll", EntryPoint="GDALGetRasterBand", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
     public extern static unsafe GDALRasterBand* GetRasterBand(GDALDataset* p0, int p1);
+    [DllImport("gdal12.dll", EntryPoint="GDALGetGeoTransform", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    public extern static unsafe int GDALGetGeoTransform(GDALDataset* p0, double* p1);
+    [DllImport("gdal12.dll", EntryPoint="GDALGetRasterCount", CallingConvention=CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    public extern static unsafe int GDALGetRasterCount(GDALDataset* p0);
     public unsafe static GDALMajorObject* CopyMajorObject(GDALMajorObject* target, GDALMajorObject* source) { int field4 = *(int*)((byte*)source + 4); *(int*)((byte*)target + 4) = field4; int field8 = *(int*)((byte*)source + 8); *(int*)((byte*)target + 8) = field8; GDALMajorObject* result = target; return result; }
     public unsafe static void* DeleteMajorObject(GDALMajorObject* target, uint flags) { DestructMajorObject(target); if ((flags & 1) != 0) { delete((void*)target); } GDALMajorObject* result = target; void* pointer = (void*)result; return pointer; }
     public unsafe static int IsInitialized(GDALDefaultOverviews* target) { int num; if (*(int*)target == 0) { num = 0; } else { num = 1; } return num; }

@@ -48,6 +48,80 @@ public float Height() {
     return (float)(m_height*m_trans.Elements[0]);
 }
 
+/////////////////////////////////////////////////////////////////////////////
+/// <summary>Opens a raster file: its size, its dataset and its geotransform.</summary>
+/////////////////////////////////////////////////////////////////////////////
+
+public unsafe bool Open(string fname) {
+    Module.GDALAllRegister();
+    if (m_poDataset != null) Module.CloseDataset(m_poDataset);
+    System.IntPtr name = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(fname);
+    m_poDataset = (GDALDataset*)Module.GDALOpen((sbyte*)name, 0);
+    System.Runtime.InteropServices.Marshal.FreeHGlobal(name);
+    if (m_poDataset == null) return false;
+    m_width = Module.GetRasterXSize(m_poDataset);
+    m_height = Module.GetRasterYSize(m_poDataset);
+    double* gt = stackalloc double[6];
+    Module.GDALGetGeoTransform(m_poDataset, gt);
+    m_trans = new System.Drawing.Drawing2D.Matrix((float)gt[1], (float)gt[4], (float)gt[2], (float)gt[5], (float)gt[0], (float)gt[3]);
+    return true;
+}
+
+/////////////////////////////////////////////////////////////////////////////
+/// <summary>Draws the raster where its geotransform puts it; trans maps map units
+/// to the screen. One band is grey, three or more are red, green and blue, each
+/// stretched between its minimum and maximum.</summary>
+/////////////////////////////////////////////////////////////////////////////
+
+public unsafe void Draw(System.Drawing.Graphics graph, System.Drawing.Drawing2D.Matrix trans) {
+    if (m_poDataset == null) return;
+    System.Drawing.PointF[] corners = { new System.Drawing.PointF(0, 0), new System.Drawing.PointF(m_width, 0), new System.Drawing.PointF(0, m_height) };
+    m_trans.TransformPoints(corners);
+    trans.TransformPoints(corners);
+    // read no more pixels than the screen shows
+    int bw = System.Math.Max(1, System.Math.Min(m_width, (int)System.Math.Ceiling(Distance(corners[0], corners[1]))));
+    int bh = System.Math.Max(1, System.Math.Min(m_height, (int)System.Math.Ceiling(Distance(corners[0], corners[2]))));
+    int bands = Module.GDALGetRasterCount(m_poDataset);
+    float[] buf = new float[bw * bh];
+    using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(bw, bh, System.Drawing.Imaging.PixelFormat.Format24bppRgb)) {
+        System.Drawing.Imaging.BitmapData data = bmp.LockBits(new System.Drawing.Rectangle(0, 0, bw, bh), System.Drawing.Imaging.ImageLockMode.WriteOnly, bmp.PixelFormat);
+        for (int c = 0; c < 3; c++) {
+            GDALRasterBand* band = Module.GetRasterBand(m_poDataset, bands >= 3 ? c + 1 : 1);
+            double* minmax = stackalloc double[2];
+            Module.GDALComputeRasterMinMax(band, 0, minmax);
+            double range = minmax[1] > minmax[0] ? minmax[1] - minmax[0] : 1;
+            fixed (float* p = buf) {
+                // GF_Read, GDT_Float32
+                Module.RasterIO(band, 0, 0, 0, m_width, m_height, p, bw, bh, 6, 0, 0);
+            }
+            for (int row = 0; row < bh; row++) {
+                byte* line = (byte*)data.Scan0 + row * data.Stride;
+                for (int col = 0; col < bw; col++) {
+                    double v = (buf[row * bw + col] - minmax[0]) * 255 / range;
+                    line[col * 3 + 2 - c] = (byte)System.Math.Max(0, System.Math.Min(255, v));
+                }
+            }
+        }
+        bmp.UnlockBits(data);
+        // buffer pixels to map units to the screen
+        System.Drawing.Drawing2D.Matrix old = graph.Transform;
+        System.Drawing.Drawing2D.Matrix m = new System.Drawing.Drawing2D.Matrix((float)m_width / bw, 0, 0, (float)m_height / bh, 0, 0);
+        m.Multiply(m_trans, System.Drawing.Drawing2D.MatrixOrder.Append);
+        m.Multiply(trans, System.Drawing.Drawing2D.MatrixOrder.Append);
+        m.Multiply(old, System.Drawing.Drawing2D.MatrixOrder.Append);
+        System.Drawing.Drawing2D.InterpolationMode mode = graph.InterpolationMode;
+        graph.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+        graph.Transform = m;
+        graph.DrawImage(bmp, new System.Drawing.RectangleF(0, 0, bw, bh));
+        graph.Transform = old;
+        graph.InterpolationMode = mode;
+    }
+}
+
+private static double Distance(System.Drawing.PointF a, System.Drawing.PointF b) {
+    return System.Math.Sqrt((a.X - b.X) * (a.X - b.X) + (a.Y - b.Y) * (a.Y - b.Y));
+}
+
     private int m_x;
     private int m_y;
     private double m_sx;
