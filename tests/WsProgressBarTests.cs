@@ -2,6 +2,9 @@ using System.Windows.Forms;
 using WorkSpace;
 using Xunit;
 
+// Windows Forms on Mono wants one thread at a time
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class WsProgressBarTests
 {
 	[Fact]

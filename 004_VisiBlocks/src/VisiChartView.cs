@@ -10,7 +10,6 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
-using GisControl;
 using WorkSpace;
 
 namespace VisiBlocks
@@ -115,15 +114,18 @@ namespace VisiBlocks
 				return false;
 
 			ArrayList curves = new ArrayList();
-			// Rows are read in table order. Only the name list is replaced, and no points are sent
-			// to the canvas here.
+			// Rows are read in table order. The saved curves replace the plotted ones, and the
+			// selection is applied again once they are on the canvas.
 			foreach ( DataRow row in ds.Tables["DataStreamChartView.Curves"].Rows)
 			{
 				if ( Convert.ToInt32(row["ID"]) == instance_id)
 					curves.Add(row["Name"].ToString());
 			}
-			m_curves.Clear();
-			m_curves.AddRange(curves);
+			foreach ( string sz in new ArrayList(m_curves))
+				DeleteCurve(sz);
+			foreach ( string sz in curves)
+				AddCurve(sz);
+			SelectedCurve = m_selected_curve;
 			
 			return true;
 		}
