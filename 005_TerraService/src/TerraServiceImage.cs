@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Globalization;
+using System.Drawing.Drawing2D;
 using System.Drawing;
 using WorkSpace;
 using GeomModel;
@@ -12,11 +15,14 @@ namespace TerraService
         private String m_server_name = null;
         private SpatialReference m_spatial_src_ref = null;
         private SpatialReference m_spatial_dst_ref = null;
+        private Image m_image = null;
+        private bool m_place_changed = true;
         
         public override bool createFromRectangle(System.Drawing.RectangleF r)
         {            
             this.x = r.X;
             this.y = r.Y;
+            this.m_place_changed = true;
             return true;
         }
 
@@ -105,6 +111,7 @@ namespace TerraService
         {
             this.x = p.X;
             this.y = p.Y;
+            this.m_place_changed = true;
         }
 
         //! Move this item by a vector
@@ -112,8 +119,62 @@ namespace TerraService
         {
             this.x += xs;
             this.y += ys;            
+            this.m_place_changed = true;
+        }
+
+        //! Draw the image the server returns for the item's place over the item's rectangle
+        public override void draw(Graphics graph, Matrix trans)
+        {
+            if (this.m_server_name == null || !this.layer.Visiable)
+                return;
+            if (this.m_place_changed)
+            {
+                this.m_place_changed = false;
+                this.query();
+            }
+            if (this.m_image == null)
+                return;
+            // image pixels to the item's rectangle, y pointing up, then to the screen
+            Matrix old = graph.Transform;
+            Matrix m = new Matrix(this.width / this.m_image.Width, 0, 0, -this.height / this.m_image.Height, this.x, this.y + this.height);
+            m.Multiply(trans, MatrixOrder.Append);
+            m.Multiply(old, MatrixOrder.Append);
+            graph.Transform = m;
+            graph.DrawImage(this.m_image, new RectangleF(0, 0, this.m_image.Width, this.m_image.Height));
+            graph.Transform = old;
         }
         #endregion
+
+        //! Ask the server for the image of the item's place: a WMS GetMap in the UTM zone of that place, one metre a pixel
+        private void query()
+        {
+            this.m_image = null;
+            int zone = (int)Math.Floor((this.x + 180) / 6) + 1;
+            bool north = this.y >= 0;
+            this.m_spatial_dst_ref.SetUTM(zone, north ? 1 : 0);
+            PointF[] corner = { new PointF(this.x, this.y) };
+            new CoordinateTransform(this.m_spatial_src_ref, this.m_spatial_dst_ref).transform(corner);
+            string url = this.m_server_name + (this.m_server_name.IndexOf('?') < 0 ? "?" : "&") + String.Format(CultureInfo.InvariantCulture,
+                "SERVICE=WMS&VERSION=1.1.1&REQUEST=GetMap&LAYERS={0}&STYLES=&SRS=EPSG:{1}{2:00}&BBOX={3},{4},{5},{6}&WIDTH={7}&HEIGHT={8}&FORMAT=image/png",
+                Uri.EscapeDataString(this.layer.Name), north ? 326 : 327, zone, corner[0].X, corner[0].Y, corner[0].X + this.width, corner[0].Y + this.height, (int)this.width, (int)this.height);
+            string file = Path.GetTempFileName();
+            try
+            {
+                WebRequest request = WebRequest.Create(url);
+                request.Timeout = 10000;
+                using (WebResponse response = request.GetResponse())
+                    copyStreamToFile(response.GetResponseStream(), file);
+                this.m_image = new Bitmap(new MemoryStream(File.ReadAllBytes(file)));
+            }
+            catch (Exception)
+            {
+                // the server cannot be reached or gave no image: nothing is drawn
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
 
         //! Copy a stream to a file (used to saved web queried images)
         private static void copyStreamToFile(Stream stream, string destination)
