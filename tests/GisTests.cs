@@ -103,6 +103,9 @@ public class GisTests
 		DataTable tab = source.getDS().Tables["sql"];
 		Assert.Equal(new[] { "Beta", "Gamma", "Delta", "Epsilon" }, new[] { tab.Rows[0]["name"], tab.Rows[1]["name"], tab.Rows[2]["name"], tab.Rows[3]["name"] });
 		Assert.Equal(5, model.layerByName("sql").Items.Count);
+		// the file's layer still reads all its features, and the SQL layer its own
+		Assert.Equal("Gamma", source.getDataRowOfShape("shapes", source.getShapeID("shapes", 2))["name"]);
+		Assert.Equal("Delta", source.getDataRowOfShape("sql", source.getShapeID("sql", 2))["name"]);
 
 		Assert.True(source.deleteLayer("sql"));
 		Assert.Empty(model.layerByName("sql").Items);

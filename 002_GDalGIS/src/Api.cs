@@ -98,6 +98,14 @@ namespace GDalGIS
 
 		[DllImport ("gdal12.dll",
 			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
+		public static extern void OGR_L_ResetReading(IntPtr lay_h);
+
+		[DllImport ("gdal12.dll",
+			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
+		public static extern int OGR_L_SetAttributeFilter(IntPtr lay_h,[MarshalAs(UnmanagedType.LPStr)] string query);
+
+		[DllImport ("gdal12.dll",
+			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
 		public static extern IntPtr OGR_F_GetGeometryRef(IntPtr feature_h);
 		
 		[DllImport ("gdal12.dll",

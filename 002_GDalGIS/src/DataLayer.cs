@@ -247,6 +247,9 @@ namespace GDalGIS
 		// the feature at a position of the layer (OGR_L_GetFeature takes a feature id)
 		private IntPtr getFeature(int indx)
 		{
+			// an SQL layer over this one leaves its WHERE here, and puts it back as it starts reading
+			Api.OGR_L_SetAttributeFilter(m_lay_h,null);
+			Api.OGR_L_ResetReading(m_lay_h);
 			Api.OGR_L_SetNextByIndex(m_lay_h,indx);
 			return Api.OGR_L_GetNextFeature(m_lay_h);
 		}

@@ -424,11 +424,13 @@ namespace WorkSpace
 				{
 					if (CC != null) q.Enqueue(CC);
 				}
+				c.SuspendLayout(); // a DataGrid laid out again puts its scroll bars back
 				c.Controls.Clear();
 				c.Dispose();
 			}
 			m_wsp.Clear();
 			m_wsp.Init();
+			ws_manager.ActivePanel = m_wsp;
 			m_contents.Clear();
 
 			return true;

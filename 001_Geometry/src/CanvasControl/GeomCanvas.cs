@@ -73,6 +73,11 @@ namespace CanvasControl
 			m_center=p;
 			Invalidate();
 		}
+		protected override void OnResize(EventArgs e)
+		{
+			base.OnResize(e);
+			Fit();
+		}
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			e.Graphics.Clear(BackColor);
