@@ -64,6 +64,13 @@ public unsafe bool Open(string fname) {
     double* gt = stackalloc double[6];
     Module.GDALGetGeoTransform(m_poDataset, gt);
     m_trans = new System.Drawing.Drawing2D.Matrix((float)gt[1], (float)gt[4], (float)gt[2], (float)gt[5], (float)gt[0], (float)gt[3]);
+    // one band is grey, three or more are red, green and blue: the minimum and maximum of each
+    m_minmax = new double[Module.GDALGetRasterCount(m_poDataset) >= 3 ? 3 : 1, 2];
+    for (int c = 0; c < m_minmax.GetLength(0); c++) {
+        fixed (double* minmax = &m_minmax[c, 0]) {
+            Module.GDALComputeRasterMinMax(Module.GetRasterBand(m_poDataset, c + 1), 0, minmax);
+        }
+    }
     return true;
 }
 
@@ -81,24 +88,24 @@ public unsafe void Draw(System.Drawing.Graphics graph, System.Drawing.Drawing2D.
     // read no more pixels than the screen shows
     int bw = System.Math.Max(1, System.Math.Min(m_width, (int)System.Math.Ceiling(Distance(corners[0], corners[1]))));
     int bh = System.Math.Max(1, System.Math.Min(m_height, (int)System.Math.Ceiling(Distance(corners[0], corners[2]))));
-    int bands = Module.GDALGetRasterCount(m_poDataset);
+    int bands = m_minmax.GetLength(0);
     float[] buf = new float[bw * bh];
     using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(bw, bh, System.Drawing.Imaging.PixelFormat.Format24bppRgb)) {
         System.Drawing.Imaging.BitmapData data = bmp.LockBits(new System.Drawing.Rectangle(0, 0, bw, bh), System.Drawing.Imaging.ImageLockMode.WriteOnly, bmp.PixelFormat);
-        for (int c = 0; c < 3; c++) {
-            GDALRasterBand* band = Module.GetRasterBand(m_poDataset, bands >= 3 ? c + 1 : 1);
-            double* minmax = stackalloc double[2];
-            Module.GDALComputeRasterMinMax(band, 0, minmax);
-            double range = minmax[1] > minmax[0] ? minmax[1] - minmax[0] : 1;
+        for (int c = 0; c < bands; c++) {
+            double range = m_minmax[c, 1] > m_minmax[c, 0] ? m_minmax[c, 1] - m_minmax[c, 0] : 1;
             fixed (float* p = buf) {
                 // GF_Read, GDT_Float32
-                Module.RasterIO(band, 0, 0, 0, m_width, m_height, p, bw, bh, 6, 0, 0);
+                Module.RasterIO(Module.GetRasterBand(m_poDataset, c + 1), 0, 0, 0, m_width, m_height, p, bw, bh, 6, 0, 0);
             }
             for (int row = 0; row < bh; row++) {
                 byte* line = (byte*)data.Scan0 + row * data.Stride;
                 for (int col = 0; col < bw; col++) {
-                    double v = (buf[row * bw + col] - minmax[0]) * 255 / range;
-                    line[col * 3 + 2 - c] = (byte)System.Math.Max(0, System.Math.Min(255, v));
+                    double v = (buf[row * bw + col] - m_minmax[c, 0]) * 255 / range;
+                    byte b = (byte)System.Math.Max(0, System.Math.Min(255, v));
+                    // Format24bppRgb is blue, green, red; one band fills all three
+                    if (bands == 1) line[col * 3] = line[col * 3 + 1] = line[col * 3 + 2] = b;
+                    else line[col * 3 + 2 - c] = b;
                 }
             }
         }
@@ -129,6 +136,7 @@ private static double Distance(System.Drawing.PointF a, System.Drawing.PointF b)
     private int m_width;
     private int m_height;
     private unsafe GDALDataset* m_poDataset;
+    private double[,] m_minmax;
     private System.Drawing.Drawing2D.Matrix m_trans;
 }
 }
