@@ -170,6 +170,12 @@ public class WorkSpaceTests
 		VisiDataGridView grid2 = (VisiDataGridView)right.Controls[3];
 		Assert.Equal("data", grid2.TableName);
 		Assert.Equal(new ArrayList { "a", "cos(a)" }, grid2.TableFields);
+
+		((Button)left.Controls[0]).PerformClick();
+		System.Data.DataSet ds = new System.Data.DataSet();
+		Assert.True(ws.saveConfig(ds));
+		System.Data.DataRow row = Assert.Single(ds.Tables["ws_panels"].Select());
+		Assert.Equal("VisiBlocks.VisiDataGridView", row["ViewType"]);
 	}
 
 	class Context : ITypeDescriptorContext, IServiceProvider, IWindowsFormsEditorService

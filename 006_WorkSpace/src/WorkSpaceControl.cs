@@ -370,6 +370,8 @@ namespace WorkSpace
 				{
 					WorkSpacePanel wsp = ((WorkSpacePanel)wsc.Parent);
 
+					if (wsp == null) continue;
+
 					if (wsp.IsFrame)
 					{
 						DataRow row = dt.NewRow();
