@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
+using System.Runtime.InteropServices;
 using GDalGIS;
 using GeomModel;
 using Xunit;
@@ -13,6 +14,15 @@ public class GisTests
 	public static string Data(string name)
 	{
 		return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name);
+	}
+
+	[DllImport("libgdal.so.32")]
+	static extern void GDALGetOpenDatasets(out IntPtr datasets, out int count);
+
+	static int OpenDatasets()
+	{
+		GDALGetOpenDatasets(out IntPtr datasets, out int count);
+		return count;
 	}
 
 	static DataSource Open(CanvasGeomModel model)
@@ -77,6 +87,13 @@ public class GisTests
 		Assert.Equal(new RectangleF(20, 50, 10, 10), ((CanvasItem)items[5]).boundingBox());
 
 		Assert.False(source.open(Data("none.geojson")));
+		// a file that is open, or one whose layer's name is taken, is not opened again
+		int open = OpenDatasets();
+		Assert.False(source.open(Data("shapes.geojson")));
+		Assert.False(source.open(Data("other_shapes.geojson")));
+		Assert.Equal(new ArrayList { "shapes" }, source.getLayers());
+		Assert.Equal(5, tab.Rows.Count);
+		Assert.Equal(open, OpenDatasets());
 	}
 
 	[Fact]
@@ -96,6 +113,7 @@ public class GisTests
 	public void SqlSelectsItsFeaturesAndDeletesCleanly()
 	{
 		CanvasGeomModel model = new CanvasGeomModel();
+		int open = OpenDatasets();
 		DataSource source = Open(model);
 		Assert.False(source.exeSql("SELECT * FROM shapes", "sql", Data("other.geojson")));
 		Assert.True(source.exeSql("SELECT * FROM shapes WHERE pop > 150", "sql", Data("shapes.geojson")));
@@ -110,20 +128,28 @@ public class GisTests
 		Assert.True(source.deleteLayer("sql"));
 		Assert.Empty(model.layerByName("sql").Items);
 		Assert.Equal(6, model.layerByName("shapes").Items.Count);
+		Assert.Equal(5, source.getDS().Tables["shapes"].Rows.Count);
 		Assert.True(source.deleteLayer("shapes"));
 		Assert.Empty(model.layerByName("shapes").Items);
 		Assert.Empty(source.getLayers());
 		Assert.Empty(source.Files);
+		Assert.Equal(open, OpenDatasets());
+		// the file opens again
+		Assert.True(source.open(Data("shapes.geojson")));
+		Assert.Equal(5, source.getDS().Tables["shapes"].Rows.Count);
 	}
 
 	[Fact]
 	public void ClearTakesEveryShapeOff()
 	{
 		CanvasGeomModel model = new CanvasGeomModel();
+		int open = OpenDatasets();
 		DataSource source = Open(model);
 		Assert.True(source.exeSql("SELECT * FROM shapes WHERE pop < 150", "sql", Data("shapes.geojson")));
 		Assert.True(source.Clear());
 		Assert.Equal(RectangleF.Empty, model.boundingBox());
+		Assert.Null(model.Item(5)); // the multipolygon's first part
+		Assert.Equal(open, OpenDatasets());
 		Assert.Empty(source.getLayers());
 	}
 
@@ -142,6 +168,9 @@ public class GisTests
 			Assert.Equal(tab.Rows[row]["name"], values["name"]);
 			Assert.Equal(tab.Rows[row]["pop"], values["pop"]);
 		}
+		// the multipolygon's first part (the item before the shapes is 1)
+		Assert.Equal(4, source.getRowOfShape("shapes", 6));
+		Assert.Equal("Epsilon", source.getDataRowOfShape("shapes", 6)["name"]);
 		Assert.Equal(-1, source.getRowOfShape("shapes", 1));
 		Assert.Null(source.getDataRowOfShape("shapes", 1));
 	}
@@ -156,9 +185,10 @@ public class GisTests
 		dst.SetWellKnownGeogCS("WGS84");
 		Assert.True(dst.SetUTM(31, 1));
 		PointF[] p = { new PointF(2.35f, 48.85f) };
-		new CoordinateTransform(src, dst).transform(p);
+		Assert.True(new CoordinateTransform(src, dst).transform(p));
 		Assert.InRange(p[0].X, 452000, 453000);
 		Assert.InRange(p[0].Y, 5410500, 5411500);
+		Assert.False(new CoordinateTransform(src, dst).transform(new[] { new PointF(2.35f, 95f) }));
 	}
 
 	[Fact]

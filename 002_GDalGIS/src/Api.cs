@@ -17,6 +17,10 @@ namespace GDalGIS
 			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
 		public static extern IntPtr OGROpen([MarshalAs(UnmanagedType.LPStr)] string pszName, int bUpdate, IntPtr pahDriverList);
 		
+		[DllImport ("gdal12.dll",
+			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
+		public static extern void OGR_DS_Destroy(IntPtr hDS);
+		
 		
 		[DllImport ("gdal12.dll", EntryPoint="OGR_FD_GetName",
 			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
@@ -86,6 +90,10 @@ namespace GDalGIS
 		[DllImport ("gdal12.dll",
 			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
 		public static extern IntPtr OGR_L_GetFeature(IntPtr lay_h,int f_indx);
+
+		[DllImport ("gdal12.dll",
+			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
+		public static extern void OGR_F_Destroy(IntPtr feature_h);
 
 	
 		[DllImport ("gdal12.dll",

@@ -25,27 +25,27 @@ namespace GDalGIS
 				y[i]=bbox_points[i].Y;
 				z[0]=0;
 			}
-			transform(x,y,z);
+			bool ok=transform(x,y,z);
 			for(var  i=0; i < count;i++)
 			{
 				bbox_points[i].X=(float)x[i];
 				bbox_points[i].Y=(float)y[i];
 			}
-			return true;
+			return ok;
 		}
 		public bool transform(double[] x,double[] y,double[] z)
 		{
 			if((x.Length!=y.Length)||(x.Length!=z.Length)) return false;
+			int state=0;
 			unsafe
 			{
-				int state=0;
 				fixed (double* px = &x[0], py = &y[0], pz=&z[0]) 
 				{
 					state = Api.OCTTransform(m_ref, x.Length, px, py, pz); 
 					
 				}
 			}
-			return true;
+			return (state!=0);
 		}
 	}
 }

@@ -9,6 +9,7 @@ namespace GDalGIS
 		private IntPtr m_lay_h;
 		private GeomModel.CanvasGeomModel m_canvas_model=null;
 		private ArrayList m_shapes;
+		private Hashtable m_item_features=new Hashtable(); // each item's id: its feature's position (a multipolygon has an item a part)
 
 		private string m_lay_name;
 		
@@ -26,13 +27,15 @@ namespace GDalGIS
 			m_rows_num=0;
 			numFields=0;
 
-			if(m_ds!=null)m_ds.Clear();
+			if(m_ds!=null&&m_ds.Tables.Contains(m_lay_name))m_ds.Tables.Remove(m_lay_name);
 			GeomModel.CanvasLayer lay=m_canvas_model.layerByName(m_lay_name);
-			foreach(int sh_id in m_shapes)
+			foreach(int sh_id in m_item_features.Keys)
 			{
 				m_canvas_model.DeleteItem(sh_id);
 			}
-			if(lay!=null) lay.Items.Clear(); // a multipolygon's parts before its last
+			m_shapes.Clear();
+			m_item_features.Clear();
+			m_fields.Clear();
 		}
 	
 		private int m_first_row=0;
@@ -53,14 +56,16 @@ namespace GDalGIS
 			if(field_indx<0) return false;
 
 			GeomModel.CanvasLayer lay=m_canvas_model.layerByName(m_lay_name);
+			int row=0;
 			foreach(int sh_id in m_shapes)
 			{
-				int indx=m_shapes.BinarySearch(sh_id);
+				int indx=row++;
 				IntPtr feature_h = getFeature(indx);
 				if(feature_h!=IntPtr.Zero)
 				{
 					string field_str=Api.OGR_F_GetFieldAsString(feature_h,field_indx);
 					lay.ShapeAddLabel(sh_id,field_str);
+					Api.OGR_F_Destroy(feature_h);
 				}
 			}
 			return true;
@@ -117,6 +122,7 @@ namespace GDalGIS
 				dr[numFields+2]=geom_type.ToString();
 				dr[numFields+3]=num_pnt.ToString();
 				tab.Rows.Add(dr);
+				Api.OGR_F_Destroy(feature_h);
 				
 				
 				
@@ -234,12 +240,15 @@ namespace GDalGIS
 						{
 							IntPtr sub_geom_h=Api.OGR_G_GetGeometryRef(geom_h,subgeom_id);
 							set_id=createPolygonItem(sub_geom_h,lay);
+							if(set_id!=0) m_item_features[set_id]=feat_ind;
 						}
 						break;    
 					default:
 						break;
 				}
 			    m_shapes.Add(set_id);
+				if(set_id!=0) m_item_features[set_id]=feat_ind;
+				Api.OGR_F_Destroy(feature_h);
 			}
 			return readRows(m_first_row,m_rows_num);
 		}
@@ -266,7 +275,7 @@ namespace GDalGIS
 		}
 		public Hashtable getDataRowOfShape(int sh_indx)
 		{
-			int indx=m_shapes.BinarySearch(sh_indx);
+			int indx=m_item_features.Contains(sh_indx)?(int)m_item_features[sh_indx]:-1;
 			if(indx<0||indx>=m_num_of_features) return null;
 					
 			IntPtr feature_h=getFeature(indx);
@@ -279,13 +288,14 @@ namespace GDalGIS
 				string field=Api.OGR_F_GetFieldAsString(feature_h,fld_indx);
 				keys_values[fld_name]=field;
 			}
+			Api.OGR_F_Destroy(feature_h);
 			return keys_values;
 		}
 
 		public int getRowOfShape(int sh_indx)
 		{
 			
-			int indx=m_shapes.BinarySearch(sh_indx);
+			int indx=m_item_features.Contains(sh_indx)?(int)m_item_features[sh_indx]:-1;
 			if(indx<0)
 				return -1;
 			

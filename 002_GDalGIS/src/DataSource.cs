@@ -39,7 +39,7 @@ namespace GDalGIS
 		{
 			if(!m_ogr_data_sources.ContainsKey(fname)) return false;
 			IntPtr ogr_data_h=(IntPtr)m_ogr_data_sources[fname];
-			IntPtr hLayer=Api.OGR_G_CreateGeometry(3);
+			IntPtr hLayer=IntPtr.Zero;
 			hLayer=Api.OGR_DS_ExecuteSQL(ogr_data_h,sql_cmd,IntPtr.Zero,"");
 			if(hLayer==IntPtr.Zero) return false;
 
@@ -64,7 +64,7 @@ namespace GDalGIS
 			foreach( string sshp in m_ogr_data_sources.Keys)
 			{
 				IntPtr shp_ptr=(IntPtr)m_ogr_data_sources[sshp];
-				Marshal.FreeHGlobal(shp_ptr);
+				Api.OGR_DS_Destroy(shp_ptr);
 			}
 			m_ogr_data_sources.Clear();
 			m_layer_to_data_sources.Clear();
@@ -83,7 +83,7 @@ namespace GDalGIS
 			{
 				int shp_indx=m_ogr_data_sources.IndexOfValue(shp_ptr);
 				m_ogr_data_sources.RemoveAt(shp_indx);
-				Marshal.FreeHGlobal(shp_ptr);
+				Api.OGR_DS_Destroy(shp_ptr);
 			}
 			return true;
 		}
@@ -133,10 +133,18 @@ namespace GDalGIS
 			string lay_name=fInfo.Name;
 			lay_name.Replace(".","_");
 			Api.OGRRegisterAll();
+			if(m_ogr_data_sources.ContainsKey(fname)) return false;
 			
 			IntPtr hDS = Api.OGROpen(fname, 0, IntPtr.Zero);
 			if(hDS==IntPtr.Zero) return false;
 			
+			// a layer name that is taken already would stop the loop below half way
+			for(int lay_id=0;lay_id<Api.OGR_DS_GetLayerCount(hDS);lay_id++)
+				if(m_layers.Contains(Api.OGR_FD_GetName(Api.OGR_L_GetLayerDefn(Api.OGR_DS_GetLayer(hDS,lay_id)))))
+				{
+					Api.OGR_DS_Destroy(hDS);
+					return false;
+				}
 			
 			m_ogr_data_sources.Add(fname,hDS);
 

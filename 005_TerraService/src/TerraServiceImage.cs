@@ -153,7 +153,8 @@ namespace TerraService
             bool north = this.y >= 0;
             this.m_spatial_dst_ref.SetUTM(zone, north ? 1 : 0);
             PointF[] corner = { new PointF(this.x, this.y) };
-            new CoordinateTransform(this.m_spatial_src_ref, this.m_spatial_dst_ref).transform(corner);
+            if (!new CoordinateTransform(this.m_spatial_src_ref, this.m_spatial_dst_ref).transform(corner))
+                return;
             string url = this.m_server_name + (this.m_server_name.IndexOf('?') < 0 ? "?" : "&") + String.Format(CultureInfo.InvariantCulture,
                 "SERVICE=WMS&VERSION=1.1.1&REQUEST=GetMap&LAYERS={0}&STYLES=&SRS=EPSG:{1}{2:00}&BBOX={3},{4},{5},{6}&WIDTH={7}&HEIGHT={8}&FORMAT=image/png",
                 Uri.EscapeDataString(this.layer.Name), north ? 326 : 327, zone, corner[0].X, corner[0].Y, corner[0].X + this.width, corner[0].Y + this.height, (int)this.width, (int)this.height);
