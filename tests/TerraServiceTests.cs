@@ -98,4 +98,13 @@ public class TerraServiceTests
 		Bitmap bmp = Draw(model, 2.35f, 48.85f);
 		Assert.Equal(Color.Blue.ToArgb(), bmp.GetPixel(100, 100).ToArgb());
 	}
+
+	[Fact]
+	public void AnItemMadeFromARectangleCoversIt()
+	{
+		TerraServiceImage item = new TerraServiceImage(new CanvasGeomModel().createLayer("DOQ", Color.Black, 0, true));
+		Assert.True(item.createFromRectangle(new RectangleF(2, 48, 0.5f, 0.25f)));
+		Assert.Equal(new RectangleF(2, 48, 0.5f, 0.25f), item.boundingBox());
+		Assert.True(item.isCloseToPoint(new PointF(2.2f, 48.1f), 0));
+	}
 }

@@ -22,6 +22,8 @@ namespace TerraService
         {            
             this.x = r.X;
             this.y = r.Y;
+            this.width = r.Width;
+            this.height = r.Height;
             this.m_place_changed = true;
             return true;
         }
@@ -181,7 +183,7 @@ namespace TerraService
         private static void copyStreamToFile(Stream stream, string destination)
 		{
 			using (var buffer = new BufferedStream(stream))
-			using (var output = File.OpenWrite(destination))
+			using (var output = File.Create(destination))
 			{
 				int bufferSize = 8192;
 				var bytes = new byte[bufferSize];
