@@ -70,14 +70,17 @@ public class WorkSpaceTests
 	{
 		WorkSpaceControl ws = Start().WorkSpace;
 		Press(ws, "Chart");
+		Press(ws, "Grid");
 		WorkSpacePanel panel = ws.WSManager.ActivePanel;
-		Control view = panel.Controls[3];
+		Control view = panel.Controls[3], grid = panel.Controls[4];
 		if (horizontal) ws.splitHorizontal(); else ws.splitVertical();
 		Assert.Equal(2, Count<WorkSpacePanel>(panel));
 		Assert.Equal(1, Count<Splitter>(panel));
+		Assert.Equal(3, panel.Controls.Count);
 		WorkSpacePanel first = (WorkSpacePanel)Panels(panel, horizontal ? DockStyle.Left : DockStyle.Fill)[0];
 		Assert.Same(first, view.Parent);
-		Assert.Equal("VisiBlocks.VisiChartView:0", first.Title);
+		Assert.Same(first, grid.Parent);
+		Assert.Equal("VisiBlocks.VisiDataGridView:0", first.Title);
 	}
 
 	[Fact]
@@ -129,6 +132,17 @@ public class WorkSpaceTests
 		((Button)frame_panel.Controls[1]).PerformClick();
 		Assert.Same(panel, view.Parent);
 		Assert.Equal("VisiBlocks.VisiDataGridView:0", panel.Title);
+
+		// out again, and closed by its own button: the window goes, and a save leaves the view out
+		((Button)panel.Controls[1]).PerformClick();
+		frame_panel = (WorkSpacePanel)view.Parent;
+		Form frame = (Form)frame_panel.Parent;
+		((Button)frame_panel.Controls[0]).PerformClick();
+		Assert.True(frame.IsDisposed);
+		System.Data.DataSet ds = new System.Data.DataSet();
+		Assert.True(ws.saveConfig(ds));
+		Assert.Empty(ds.Tables["ws_panels"].Rows);
+		Assert.False(ds.Tables.Contains("VisiDataGridView"));
 	}
 
 	[Fact]

@@ -20,5 +20,18 @@ public class WsProgressBarTests
 		Assert.True(bar.Delete(indx));
 		Assert.Empty(sb.Panels);
 		Assert.False(bar.Delete(indx));
+
+		// beside a panel the bar had already, and after an earlier bar is deleted
+		sb.Panels.Add("Ready");
+		int a = bar.Create("A"), b = bar.Create("B");
+		Assert.True(bar.Delete(a));
+		Assert.Equal(5, bar.Update(b, 5));
+		Assert.Equal("B...5%", sb.Panels[1].Text);
+		int c = bar.Create("C");
+		Assert.Equal(3, bar.Update(c, 3));
+		Assert.Equal("C...3%", sb.Panels[2].Text);
+		Assert.True(bar.Delete(b));
+		Assert.True(bar.Delete(c));
+		Assert.Equal("Ready", ((StatusBarPanel)Assert.Single(sb.Panels)).Text);
 	}
 }

@@ -585,7 +585,7 @@ namespace WorkSpace
 
 			wsp.Clear();
 			// move old controls
-			foreach (Control c in wsp.Controls)
+			foreach (Control c in new ArrayList(wsp.Controls))
 				wsp3.Controls.Add(c);
 
 			m_curr_panel = wsp3;
@@ -629,7 +629,7 @@ namespace WorkSpace
 			wsp.Clear();
 
 			// move old controls
-			foreach (Control c in wsp.Controls)
+			foreach (Control c in new ArrayList(wsp.Controls))
 				wsp2.Controls.Add(c);
 
 			wsp.DockPadding.Top = 0;

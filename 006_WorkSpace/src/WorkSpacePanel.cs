@@ -109,6 +109,7 @@ namespace WorkSpace
 		{
 		  try
 			{
+			if(top_level){Parent.Dispose(); return;} // a floating panel closes its window
 			WorkSpacePanel parent_panel = (WorkSpacePanel)Parent;
 			foreach(Control cnt in parent_panel.Controls)
 			  if(cnt.GetType() == typeof(Splitter))

@@ -13,6 +13,7 @@ namespace WorkSpace
 
 	 private SortedList		m_progress = new SortedList();
 	 private SortedList		m_names = new SortedList();
+	 private SortedList		m_panels = new SortedList();
 	private	WsProgressBar()
 	{
 	}
@@ -24,13 +25,15 @@ namespace WorkSpace
 		panel.AutoSize = StatusBarPanelAutoSize.Spring; 
 		m_status_bar.Panels.Add(panel); 
 		int indx = m_status_bar.Panels.IndexOf(panel); 
+		while(m_progress.ContainsKey(indx)) indx++; // after a Delete, a live bar's key can be this panel's index
+		m_panels.Add(indx, panel); 
 		m_progress.Add(indx, 0); 
 		m_names.Add(indx, name); 
 		return indx; 
 	}
 	public int Update(int indx, int steps)
 	{
-		StatusBarPanel panel = m_status_bar.Panels[indx];
+		StatusBarPanel panel = (StatusBarPanel)m_panels[indx];
 		int progress = (int)m_progress[indx]; 
 		progress += steps; 
 		m_progress[indx] = progress; 
@@ -43,8 +46,9 @@ namespace WorkSpace
 	{
 		if(m_progress.ContainsKey(indx)==false) return false; 
 		m_progress.Remove(indx);
-		m_names.RemoveAt(indx); 
-		m_status_bar.Panels.RemoveAt(indx);
+		m_names.Remove(indx); 
+		m_status_bar.Panels.Remove((StatusBarPanel)m_panels[indx]);
+		m_panels.Remove(indx);
 	  return true; 
 	}
 	public static WsProgressBar Instance

@@ -12,6 +12,7 @@ namespace WorkSpace
 			dlg.Filter = m_file_name.Filter; 
 			dlg.ShowDialog();  
 			string file_name = dlg.FileName; 
+			dlg.Dispose();
 			if(file_name.Length==0) return; 
 		  m_file_name.Name = file_name; 
 		}
