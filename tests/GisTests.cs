@@ -197,7 +197,7 @@ public class GisTests
 		CanvasGeomModel model = new CanvasGeomModel();
 		CanvasLayer images = model.createLayer("images", Color.Black, 0, true);
 		GdalImageCanvasItem item = new GdalImageCanvasItem(Data("grid.asc"), images);
-		Assert.Equal(new[] { 100f, 230f, 40f, 30f }, new[] { item.Left, item.Top, item.Width, item.Height });
+		Assert.Equal(new[] { 100f, 200f, 40f, 30f }, new[] { item.Left, item.Top, item.Width, item.Height });
 		Bitmap bmp = new Bitmap(50, 40);
 		using (Graphics g = Graphics.FromImage(bmp))
 		{

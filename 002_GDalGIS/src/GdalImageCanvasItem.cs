@@ -40,6 +40,7 @@ namespace GDalGIS
 			y=m_geo_image.Y();
 			width=m_geo_image.Width();
 			height=m_geo_image.Height();
+			if(height<0){y+=height;height=-height;} // rows run down from the top left corner
 		}
 		public override bool isSelected()
 		{
