@@ -166,14 +166,14 @@ internal unsafe partial class Module
 		return -1;
 	}
 	[SpecialName]
-	public static std.c* invalid_argument_copy_ctor(std.c* _this, std.c* __unnamed000)
+	public static std.invalid_argument* invalid_argument_copy_ctor(std.invalid_argument* _this, std.invalid_argument* __unnamed000)
 	{
 		return _this;
 	}
 	[SpecialName]
 	public static std._DebugHeapString* _DebugHeapString_oassign(std._DebugHeapString* _this, std._DebugHeapString* _Right)
 	{
-		ga((std.u*)_this, (std.u*)_Right);
+		assign((std._DebugHeapBasicString*)_this, (std._DebugHeapBasicString*)_Right);
 		return _this;
 	}
 	[SpecialName]
@@ -204,14 +204,14 @@ internal unsafe partial class Module
 	public static std.locale* locale_copy_ctor(std.locale* _this, std.locale* _Right)
 	{
 		*(int*)_this = *(int*)_Right;
-		fh(*(int*)_this);
+		_Incref(*(int*)_this);
 		return _this;
 	}
 	public static void locale_dtor(std.locale* _this)
 	{
 		if (*(int*)_this != 0)
 		{
-			jj(fi(*(int*)_this));
+			delete(_Decref(*(int*)_this));
 		}
 	}
 	public static int ios_base_rdstate(std.ios_base* _this)
@@ -253,61 +253,61 @@ internal unsafe partial class Module
 		std.locale* _Left = _Newlocale;
 		return _Left;
 	}
-	public static std.m* _System_endl(std.m* _Ostr)
+	public static std.basic_ostream* _System_endl(std.basic_ostream* _Ostr)
 	{
-		gc(_Ostr, 10);
-		gd(_Ostr);
-		std.m* _Left = _Ostr;
+		put(_Ostr, 10);
+		flush(_Ostr);
+		std.basic_ostream* _Left = _Ostr;
 		return _Left;
 	}
-	public static void _System_string_dtor(std.d* _this)
+	public static void _System_string_dtor(std.basic_string* _this)
 	{
 		tidy_(_this, true, 0);
 	}
-	public static sbyte* c_str(std.d* _this)
+	public static sbyte* c_str(std.basic_string* _this)
 	{
 		return _Myptr_const(_this);
 	}
-	public static uint c_size(std.d* _this)
+	public static uint c_size(std.basic_string* _this)
 	{
 		return (uint)*(int*)((nint)_this + StringSizeOffset);
 	}
-	public static void _DebugHeapString_dtor(std.u* _this)
+	public static void _DebugHeapString_dtor(std._DebugHeapBasicString* _this)
 	{
 		tidy_(_this, true, 0);
 	}
-	public static void ios_base_setstate(std.aa* _this, int _State, [MarshalAs(UnmanagedType.U1)] bool _Except)
+	public static void ios_base_setstate(std.basic_ios* _this, int _State, [MarshalAs(UnmanagedType.U1)] bool _Except)
 	{
 		if (_State != 0)
 		{
 			basic_ios_clear(_this, ios_base_rdstate((std.ios_base*)_this) | _State, _Except);
 		}
 	}
-	public static std.ab* aa_rdbuf(std.aa* _this)
+	public static std.basic_streambuf* rdbuf(std.basic_ios* _this)
 	{
-		return *(std.ab**)((nint)_this + IosStreambufOffset);
+		return *(std.basic_streambuf**)((nint)_this + IosStreambufOffset);
 	}
 	[SpecialName]
-	public static r* lconv_tv_ctor(r* _this)
+	public static GeoPoint* GeoPoint_ctor(GeoPoint* _this)
 	{
 		((double*)_this)[Lat] = 0d;
 		((double*)_this)[Long] = 0d;
 		return _this;
 	}
 	[SpecialName]
-	public static r* lconv_tv_ctor(r* p, double* a, double* b)
+	public static GeoPoint* GeoPoint_ctor(GeoPoint* p, double* a, double* b)
 	{
 		((double*)p)[Lat] = *a;
 		((double*)p)[Long] = *b;
 		return p;
 	}
 	[SpecialName]
-	public static std.t* _Allocator_copy_ctor(std.t* _this, std.t* _Al)
+	public static std._DebugHeapAllocator* _Allocator_copy_ctor(std._DebugHeapAllocator* _this, std._DebugHeapAllocator* _Al)
 	{
-		_Allocator_ctor((std.s*)_this, (std.s*)_Al);
+		_Allocator_ctor((std.allocator*)_this, (std.allocator*)_Al);
 		return _this;
 	}
-	public static std.d* assign(std.d* _this, std.d* _Right, uint _Roff, uint _Count)
+	public static std.basic_string* assign(std.basic_string* _this, std.basic_string* _Right, uint _Roff, uint _Count)
 	{
 		if (c_size(_Right) < _Roff)
 		{
@@ -320,22 +320,22 @@ internal unsafe partial class Module
 		}
 		if (_this == _Right)
 		{
-			erase(_this, _Roff + count, cj);
+			erase(_this, _Roff + count, npos);
 			erase(_this, 0, _Roff);
 		}
 		else if (_Grow(_this, count, false))
 		{
 			_Traits_copy(_Myptr(_this), _Myptr_const(_Right) + (int)_Roff, count);
-			hi(_this, count);
+			_Eos(_this, count);
 		}
 		return _this;
 	}
-	public static std.d* assign(std.d* _this, sbyte* _Ptr)
+	public static std.basic_string* assign(std.basic_string* _this, sbyte* _Ptr)
 	{
-		std.d* result = gi(_this, _Ptr, _Traits_length(_Ptr));
+		std.basic_string* result = assign(_this, _Ptr, _Traits_length(_Ptr));
 		return result;
 	}
-	public static void tidy_(std.d* _this, [MarshalAs(UnmanagedType.U1)] bool _Built, uint _Newsize)
+	public static void tidy_(std.basic_string* _this, [MarshalAs(UnmanagedType.U1)] bool _Built, uint _Newsize)
 	{
 		if (!_Built)
 		{
@@ -347,12 +347,12 @@ internal unsafe partial class Module
 			{
 				_Traits_copy((sbyte*)((nint)_this + StringBufOffset), _Ptr, _Newsize);
 			}
-			_Deallocate((std.s*)_this, _Ptr, (uint)(*(int*)((nint)_this + StringResOffset) + 1));
+			_Deallocate((std.allocator*)_this, _Ptr, (uint)(*(int*)((nint)_this + StringResOffset) + 1));
 		}
 		*(int*)((nint)_this + StringResOffset) = 15;
-		hi(_this, _Newsize);
+		_Eos(_this, _Newsize);
 	}
-	public static sbyte* _Myptr_const(std.d* _this)
+	public static sbyte* _Myptr_const(std.basic_string* _this)
 	{
 		sbyte* result;
 		if (16U <= (uint)*(int*)((nint)_this + StringResOffset))
@@ -366,22 +366,22 @@ internal unsafe partial class Module
 		return result;
 	}
 	[SpecialName]
-	public static std.ac* _String_alloc_ctor(std.ac* _this, std.s* _Al)
+	public static std._String_alloc* _String_alloc_ctor(std._String_alloc* _this, std.allocator* _Al)
 	{
-		_Allocator_ctor((std.s*)_this, _Al);
+		_Allocator_ctor((std.allocator*)_this, _Al);
 		return _this;
 	}
 	[SpecialName]
-	public static std.s* _Allocator_ctor(std.s* _this)
+	public static std.allocator* _Allocator_ctor(std.allocator* _this)
 	{
 		return _this;
 	}
 	[SpecialName]
-	public static std.s* _Allocator_ctor(std.s* _this, std.s* __unnamed000)
+	public static std.allocator* _Allocator_ctor(std.allocator* _this, std.allocator* __unnamed000)
 	{
 		return _this;
 	}
-	public static std.u* assign(std.u* _this, std.u* _Right, uint _Roff, uint _Count)
+	public static std._DebugHeapBasicString* assign(std._DebugHeapBasicString* _this, std._DebugHeapBasicString* _Right, uint _Roff, uint _Count)
 	{
 		if (size(_Right) < _Roff)
 		{
@@ -394,17 +394,17 @@ internal unsafe partial class Module
 		}
 		if (_this == _Right)
 		{
-			erase(_this, _Roff + count, ci);
+			erase(_this, _Roff + count, npos);
 			erase(_this, 0, _Roff);
 		}
 		else if (_Grow(_this, count, false))
 		{
 			_Traits_copy(_Myptr(_this), _Myptr_const(_Right) + (int)_Roff, count);
-			hn(_this, count);
+			_Eos(_this, count);
 		}
 		return _this;
 	}
-	public static void tidy_(std.u* _this, [MarshalAs(UnmanagedType.U1)] bool _Built, uint _Newsize)
+	public static void tidy_(std._DebugHeapBasicString* _this, [MarshalAs(UnmanagedType.U1)] bool _Built, uint _Newsize)
 	{
 		if (!_Built)
 		{
@@ -416,12 +416,12 @@ internal unsafe partial class Module
 			{
 				_Traits_copy((sbyte*)((nint)_this + StringBufOffset), _Ptr, _Newsize);
 			}
-			_Deallocate((std.t*)_this, _Ptr, (uint)(*(int*)((nint)_this + StringResOffset) + 1));
+			_Deallocate((std._DebugHeapAllocator*)_this, _Ptr, (uint)(*(int*)((nint)_this + StringResOffset) + 1));
 		}
 		*(int*)((nint)_this + StringResOffset) = 15;
-		hn(_this, _Newsize);
+		_Eos(_this, _Newsize);
 	}
-	public static sbyte* _Myptr_const(std.u* _this)
+	public static sbyte* _Myptr_const(std._DebugHeapBasicString* _this)
 	{
 		sbyte* result;
 		if (16U <= (uint)*(int*)((nint)_this + StringResOffset))
@@ -435,12 +435,12 @@ internal unsafe partial class Module
 		return result;
 	}
 	[SpecialName]
-	public static std.ad* _DebugHeapString_alloc_ctor(std.ad* _this, std.t* _Al)
+	public static std._DebugHeapString_alloc* _DebugHeapString_alloc_ctor(std._DebugHeapString_alloc* _this, std._DebugHeapAllocator* _Al)
 	{
-		_Allocator_copy_ctor((std.t*)_this, _Al);
+		_Allocator_copy_ctor((std._DebugHeapAllocator*)_this, _Al);
 		return _this;
 	}
-	public static void basic_ios_clear(std.aa* _this, int _State, [MarshalAs(UnmanagedType.U1)] bool _Except)
+	public static void basic_ios_clear(std.basic_ios* _this, int _State, [MarshalAs(UnmanagedType.U1)] bool _Except)
 	{
 		int st;
 		if (*(int*)((nint)_this + IosStreambufOffset) == 0)
@@ -453,37 +453,37 @@ internal unsafe partial class Module
 		}
 		ios_base_clear((std.ios_base*)_this, st, _Except);
 	}
-	public static sbyte fill(std.aa* _this)
+	public static sbyte fill(std.basic_ios* _this)
 	{
 		return *(sbyte*)((nint)_this + IosFillOffset);
 	}
-	public static void _Unlock(std.ab* _this)
+	public static void _Unlock(std.basic_streambuf* _this)
 	{
 		_Mutex_unlock((std._Mutex*)((nint)_this + StreambufMutexOffset));
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool sentry__ok(std.m.sentry* _this)
+	public static bool sentry__ok(std.basic_ostream.sentry* _this)
 	{
 		return *(byte*)((nint)_this + SentryOkOffset) != 0 ? true : false;
 	}
 	[SpecialName]
-	public static std.y* sentry_ctor(std.y* _this, std.ab* _Sb)
+	public static std._Sentry_base* sentry_ctor(std._Sentry_base* _this, std.basic_streambuf* _Sb)
 	{
 		*(sbyte*)_this = 0;
-		*(std.ab**)((nint)_this + SentryStreambufOffset) = _Sb;
+		*(std.basic_streambuf**)((nint)_this + SentryStreambufOffset) = _Sb;
 		return _this;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool _Sentry_base__Ok(std.y* _this)
+	public static bool _Sentry_base__Ok(std._Sentry_base* _this)
 	{
 		return *(byte*)_this != 0 ? true : false;
 	}
-	public static std.d* assign(std.d* _this, std.d* _Right)
+	public static std.basic_string* assign(std.basic_string* _this, std.basic_string* _Right)
 	{
-		std.d* result = assign(_this, _Right, 0, cj);
+		std.basic_string* result = assign(_this, _Right, 0, npos);
 		return result;
 	}
-	public static std.d* erase(std.d* _this, uint _Off, uint _Count)
+	public static std.basic_string* erase(std.basic_string* _this, uint _Off, uint _Count)
 	{
 		if (c_size(_this) < _Off)
 		{
@@ -497,12 +497,12 @@ internal unsafe partial class Module
 		{
 			_Traits_move(_Myptr(_this) + (int)_Off, _Myptr(_this) + (int)_Off + (int)_Count, c_size(_this) - _Off - _Count);
 			uint newsize = c_size(_this) - _Count;
-			hi(_this, newsize);
+			_Eos(_this, newsize);
 		}
 		return _this;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool _Grow(std.d* _this, uint _Newsize, [MarshalAs(UnmanagedType.U1)] bool _Trim)
+	public static bool _Grow(std.basic_string* _this, uint _Newsize, [MarshalAs(UnmanagedType.U1)] bool _Trim)
 	{
 		if (max_size(_this) < _Newsize)
 		{
@@ -510,7 +510,7 @@ internal unsafe partial class Module
 		}
 		if ((uint)*(int*)((nint)_this + StringResOffset) < _Newsize)
 		{
-			it(_this, _Newsize, c_size(_this));
+			_Copy(_this, _Newsize, c_size(_this));
 		}
 		else if (_Trim && _Newsize < 16U)
 		{
@@ -527,11 +527,11 @@ internal unsafe partial class Module
 		}
 		else if (_Newsize == 0U)
 		{
-			hi(_this, 0);
+			_Eos(_this, 0);
 		}
 		return 0U < _Newsize ? true : false;
 	}
-	public static sbyte* _Myptr(std.d* _this)
+	public static sbyte* _Myptr(std.basic_string* _this)
 	{
 		sbyte* result;
 		if (16U <= (uint)*(int*)((nint)_this + StringResOffset))
@@ -544,11 +544,11 @@ internal unsafe partial class Module
 		}
 		return result;
 	}
-	public static void _Deallocate(std.s* _this, sbyte* _Ptr, uint __unnamed001)
+	public static void _Deallocate(std.allocator* _this, sbyte* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
-	public static std.u* erase(std.u* _this, uint _Off, uint _Count)
+	public static std._DebugHeapBasicString* erase(std._DebugHeapBasicString* _this, uint _Off, uint _Count)
 	{
 		if (size(_this) < _Off)
 		{
@@ -562,16 +562,16 @@ internal unsafe partial class Module
 		{
 			_Traits_move(_Myptr(_this) + (int)_Off, _Myptr(_this) + (int)_Off + (int)_Count, size(_this) - _Off - _Count);
 			uint newsize = size(_this) - _Count;
-			hn(_this, newsize);
+			_Eos(_this, newsize);
 		}
 		return _this;
 	}
-	public static uint size(std.u* _this)
+	public static uint size(std._DebugHeapBasicString* _this)
 	{
 		return (uint)*(int*)((nint)_this + StringSizeOffset);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool _Grow(std.u* _this, uint _Newsize, [MarshalAs(UnmanagedType.U1)] bool _Trim)
+	public static bool _Grow(std._DebugHeapBasicString* _this, uint _Newsize, [MarshalAs(UnmanagedType.U1)] bool _Trim)
 	{
 		if (max_size(_this) < _Newsize)
 		{
@@ -579,7 +579,7 @@ internal unsafe partial class Module
 		}
 		if ((uint)*(int*)((nint)_this + StringResOffset) < _Newsize)
 		{
-			iw(_this, _Newsize, size(_this));
+			_Copy(_this, _Newsize, size(_this));
 		}
 		else if (_Trim && _Newsize < 16U)
 		{
@@ -596,11 +596,11 @@ internal unsafe partial class Module
 		}
 		else if (_Newsize == 0U)
 		{
-			hn(_this, 0);
+			_Eos(_this, 0);
 		}
 		return 0U < _Newsize ? true : false;
 	}
-	public static sbyte* _Myptr(std.u* _this)
+	public static sbyte* _Myptr(std._DebugHeapBasicString* _this)
 	{
 		sbyte* result;
 		if (16U <= (uint)*(int*)((nint)_this + StringResOffset))
@@ -613,19 +613,19 @@ internal unsafe partial class Module
 		}
 		return result;
 	}
-	public static void _Deallocate(std.t* _this, sbyte* _Ptr, uint __unnamed001)
+	public static void _Deallocate(std._DebugHeapAllocator* _this, sbyte* _Ptr, uint __unnamed001)
 	{
 		_Free(_Ptr);
 	}
-	public static std.m* tie(std.aa* _this)
+	public static std.basic_ostream* tie(std.basic_ios* _this)
 	{
-		return *(std.m**)((nint)_this + IosTieOffset);
+		return *(std.basic_ostream**)((nint)_this + IosTieOffset);
 	}
-	public static void _Lock(std.ab* _this)
+	public static void _Lock(std.basic_streambuf* _this)
 	{
 		_Mutex_lock((std._Mutex*)((nint)_this + StreambufMutexOffset));
 	}
-	public static sbyte* _Ffmt(std.z* _this, sbyte* _Fmt, sbyte _Spec, int _Flags)
+	public static sbyte* _Ffmt(std.num_put* _this, sbyte* _Fmt, sbyte _Spec, int _Flags)
 	{
 		sbyte* p;
 		p = _Fmt;
@@ -656,7 +656,7 @@ internal unsafe partial class Module
 		sbyte* result = _Fmt;
 		return result;
 	}
-	public static sbyte* _Ifmt(std.z* _this, sbyte* _Fmt, sbyte* _Spec, int _Flags)
+	public static sbyte* _Ifmt(std.num_put* _this, sbyte* _Fmt, sbyte* _Spec, int _Flags)
 	{
 		sbyte* p = _Fmt;
 		*p = (sbyte)'%';
@@ -691,35 +691,35 @@ internal unsafe partial class Module
 		sbyte* result = _Fmt;
 		return result;
 	}
-	public static sbyte decimal_point(std.ae* _this)
+	public static sbyte decimal_point(std.numpunct* _this)
 	{
 		return *(sbyte*)((nint)_this + NumpunctDecimalPointOffset);
 	}
-	public static sbyte thousands_sep(std.ae* _this)
+	public static sbyte thousands_sep(std.numpunct* _this)
 	{
 		return *(sbyte*)((nint)_this + NumpunctThousandsSepOffset);
 	}
-	public static std.d* grouping(std.ae* _this, std.d* _Left)
+	public static std.basic_string* grouping(std.numpunct* _this, std.basic_string* _Left)
 	{
-		fw(_Left, *(sbyte**)((nint)_this + NumpunctGroupingOffset));
-		std.d* result = _Left;
+		basic_string_ctor(_Left, *(sbyte**)((nint)_this + NumpunctGroupingOffset));
+		std.basic_string* result = _Left;
 		return result;
 	}
-	public static std.d* falsename(std.ae* _this, std.d* _Left)
+	public static std.basic_string* falsename(std.numpunct* _this, std.basic_string* _Left)
 	{
-		fw(_Left, *(sbyte**)((nint)_this + NumpunctFalsenameOffset));
-		std.d* result = _Left;
+		basic_string_ctor(_Left, *(sbyte**)((nint)_this + NumpunctFalsenameOffset));
+		std.basic_string* result = _Left;
 		return result;
 	}
-	public static std.d* truename(std.ae* _this, std.d* _Left)
+	public static std.basic_string* truename(std.numpunct* _this, std.basic_string* _Left)
 	{
-		fw(_Left, *(sbyte**)((nint)_this + NumpunctTruenameOffset));
-		std.d* result = _Left;
+		basic_string_ctor(_Left, *(sbyte**)((nint)_this + NumpunctTruenameOffset));
+		std.basic_string* result = _Left;
 		return result;
 	}
-	public static std.d* append(std.d* _this, uint _Count, sbyte _Ch)
+	public static std.basic_string* append(std.basic_string* _this, uint _Count, sbyte _Ch)
 	{
-		if (cj - c_size(_this) <= _Count)
+		if (npos - c_size(_this) <= _Count)
 		{
 			_Xlen((std._String_base*)_this);
 		}
@@ -729,18 +729,18 @@ internal unsafe partial class Module
 			if (_Grow(_this, newsize, false))
 			{
 				_Traits_assign(_Myptr(_this) + (int)c_size(_this), _Count, _Ch);
-				hi(_this, newsize);
+				_Eos(_this, newsize);
 			}
 		}
 		return _this;
 	}
-	public static std.d* insert(std.d* _this, uint _Off, uint _Count, sbyte _Ch)
+	public static std.basic_string* insert(std.basic_string* _this, uint _Off, uint _Count, sbyte _Ch)
 	{
 		if (c_size(_this) < _Off)
 		{
 			_Xran((std._String_base*)_this);
 		}
-		if (cj - c_size(_this) <= _Count)
+		if (npos - c_size(_this) <= _Count)
 		{
 			_Xlen((std._String_base*)_this);
 		}
@@ -751,19 +751,19 @@ internal unsafe partial class Module
 			{
 				_Traits_move(_Myptr(_this) + (int)_Off + (int)_Count, _Myptr(_this) + (int)_Off, c_size(_this) - _Off);
 				_Traits_assign(_Myptr(_this) + (int)_Off, _Count, _Ch);
-				hi(_this, newsize);
+				_Eos(_this, newsize);
 			}
 		}
 		return _this;
 	}
-	public static sbyte* at(std.d* _this, uint _Off)
+	public static sbyte* at(std.basic_string* _this, uint _Off)
 	{
 		sbyte* result = _Myptr(_this) + (int)_Off;
 		return result;
 	}
-	public static uint max_size(std.d* _this)
+	public static uint max_size(std.basic_string* _this)
 	{
-		uint s = _Alloc_max_size((std.s*)_this);
+		uint s = _Alloc_max_size((std.allocator*)_this);
 		uint result;
 		if (1U < s)
 		{
@@ -776,7 +776,7 @@ internal unsafe partial class Module
 		return result;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool _Inside(std.d* _this, sbyte* _Ptr)
+	public static bool _Inside(std.basic_string* _this, sbyte* _Ptr)
 	{
 		int result;
 		if ((nuint)(nint)_Ptr < (nuint)(nint)_Myptr(_this) || (nuint)((nint)_Myptr(_this) + (int)c_size(_this)) <= (nuint)(nint)_Ptr)
@@ -789,9 +789,9 @@ internal unsafe partial class Module
 		}
 		return result != 0;
 	}
-	public static uint max_size(std.u* _this)
+	public static uint max_size(std._DebugHeapBasicString* _this)
 	{
-		uint s = _Alloc_max_size((std.s*)_this);
+		uint s = _Alloc_max_size((std.allocator*)_this);
 		uint result;
 		if (1U < s)
 		{
@@ -803,21 +803,21 @@ internal unsafe partial class Module
 		}
 		return result;
 	}
-	public static std.y* _Sentry_ref(std.y* _this)
+	public static std._Sentry_base* _Sentry_ref(std._Sentry_base* _this)
 	{
 		return _this;
 	}
-	public static std.y* _Sentry_cref(std.y* _this)
+	public static std._Sentry_base* _Sentry_cref(std._Sentry_base* _this)
 	{
 		return _this;
 	}
-	public static void numpunct_Tidy(std.ae* _this)
+	public static void numpunct_Tidy(std.numpunct* _this)
 	{
 		_Free(*(void**)((nint)_this + NumpunctGroupingOffset));
 		_Free(*(void**)((nint)_this + NumpunctFalsenameOffset));
 		_Free(*(void**)((nint)_this + NumpunctTruenameOffset));
 	}
-	public static std.d* append(std.d* _this, std.d* _Right, uint _Roff, uint _Count)
+	public static std.basic_string* append(std.basic_string* _this, std.basic_string* _Right, uint _Roff, uint _Count)
 	{
 		if (c_size(_Right) < _Roff)
 		{
@@ -828,7 +828,7 @@ internal unsafe partial class Module
 		{
 			_Count = count;
 		}
-		if (cj - c_size(_this) <= _Count)
+		if (npos - c_size(_this) <= _Count)
 		{
 			_Xlen((std._String_base*)_this);
 		}
@@ -838,16 +838,16 @@ internal unsafe partial class Module
 			if (_Grow(_this, newsize, false))
 			{
 				_Traits_copy(_Myptr(_this) + (int)c_size(_this), _Myptr_const(_Right) + (int)_Roff, _Count);
-				hi(_this, newsize);
+				_Eos(_this, newsize);
 			}
 		}
 		return _this;
 	}
-	public static sbyte* allocate(std.s* _this, uint _Count)
+	public static sbyte* allocate(std.allocator* _this, uint _Count)
 	{
 		return _Allocate(_Count, null);
 	}
-	public static uint _Alloc_max_size(std.s* _this)
+	public static uint _Alloc_max_size(std.allocator* _this)
 	{
 		uint size = uint.MaxValue;
 		uint result;
@@ -877,7 +877,7 @@ internal unsafe partial class Module
 		return (sbyte*)@new(_Count);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool _Disjoint(r* rec_p0, r* rec_p1, r* p0, r* p1)
+	public static bool _Disjoint(GeoPoint* rec_p0, GeoPoint* rec_p1, GeoPoint* p0, GeoPoint* p1)
 	{
 		int result;
 		if (((double*)p0)[Lat] < ((double*)p1)[Lat])
@@ -933,7 +933,7 @@ internal unsafe partial class Module
 		return result != 0;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool _Inside(r* rec_p0, r* rec_p1, r* p0, r* p1)
+	public static bool _Inside(GeoPoint* rec_p0, GeoPoint* rec_p1, GeoPoint* p0, GeoPoint* p1)
 	{
 		int result;
 		if (((double*)p0)[Lat] < ((double*)p1)[Lat])
@@ -988,7 +988,7 @@ internal unsafe partial class Module
 		}
 		return result != 0;
 	}
-	public static int _Locate(r* lp, r* up, r* p)
+	public static int _Locate(GeoPoint* lp, GeoPoint* up, GeoPoint* p)
 	{
 		int result;
 		if (((double*)p)[Lat] < ((double*)lp)[Lat] || ((double*)up)[Lat] < ((double*)p)[Lat] || ((double*)p)[Long] < ((double*)lp)[Long] || ((double*)up)[Long] < ((double*)p)[Long])
@@ -1009,7 +1009,7 @@ internal unsafe partial class Module
 		return result;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool _Between_segments(r* s1p1, r* s1p2, r* s2p1, r* s2p2)
+	public static bool _Between_segments(GeoPoint* s1p1, GeoPoint* s1p2, GeoPoint* s2p1, GeoPoint* s2p2)
 	{
 		int result;
 		if (_Between(s1p1, s1p2, s2p1, s2p2) && _Between(s2p1, s2p2, s1p1, s1p2))
@@ -1023,7 +1023,7 @@ internal unsafe partial class Module
 		return result != 0;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool isIntersecting(r* s1p1, r* s1p2, r* s2p1, r* s2p2, r* p)
+	public static bool isIntersecting(GeoPoint* s1p1, GeoPoint* s1p2, GeoPoint* s2p1, GeoPoint* s2p2, GeoPoint* p)
 	{
 		double det;
 		double s;
@@ -1048,7 +1048,7 @@ internal unsafe partial class Module
 		return result != 0;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool _Lexcompare(r* _Left, r* _Right)
+	public static bool _Lexcompare(GeoPoint* _Left, GeoPoint* _Right)
 	{
 		int result;
 		if (!(((double*)_Left)[Long] < ((double*)_Right)[Long]))
@@ -1069,7 +1069,7 @@ internal unsafe partial class Module
 		return result != 0;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static bool _Between(r* l_p1, r* l_p2, r* s_p1, r* s_p2)
+	public static bool _Between(GeoPoint* l_p1, GeoPoint* l_p2, GeoPoint* s_p1, GeoPoint* s_p2)
 	{
 		int result;
 		if (_Ccw(l_p1, l_p2, s_p1) == _Ccw(l_p1, l_p2, s_p2))
@@ -1082,22 +1082,22 @@ internal unsafe partial class Module
 		}
 		return result != 0;
 	}
-	public static int _Ccw(r* p0, r* p1, r* p)
+	public static int _Ccw(GeoPoint* p0, GeoPoint* p1, GeoPoint* p)
 	{
 		int result = _Ccw_sign(p0, p1, p);
 		return result;
 	}
-	public static int _Ccw_sign(r* p0, r* p1, r* p2)
+	public static int _Ccw_sign(GeoPoint* p0, GeoPoint* p1, GeoPoint* p2)
 	{
 		double dz = _Cross(p0, p1, p2, 0d);
 		int result;
-		if (dz < -ck)
+		if (dz < -Epsilon)
 		{
 			result = -1;
 		}
 		else
 		{
-			if (ck < dz)
+			if (Epsilon < dz)
 			{
 				result = 1;
 			}
@@ -1108,7 +1108,7 @@ internal unsafe partial class Module
 		}
 		return result;
 	}
-	public static double _Cross(r* p0, r* p1, r* p2, double __unnamed003)
+	public static double _Cross(GeoPoint* p0, GeoPoint* p1, GeoPoint* p2, double __unnamed003)
 	{
 		double relation = (((double*)p0)[Long] - ((double*)p2)[Long]) * (((double*)p1)[Lat] - ((double*)p2)[Lat]) - (((double*)p1)[Long] - ((double*)p2)[Long]) * (((double*)p0)[Lat] - ((double*)p2)[Lat]);
 		return relation;

@@ -4,44 +4,40 @@ using System.Security;
 // The C++ runtime's string, locale and stream routines that Module.cs calls.
 internal unsafe partial class Module
 {
-	private const uint cj = uint.MaxValue;
-	private const uint ci = uint.MaxValue;
-	private const double ck = 1e-10;
+	private const uint npos = uint.MaxValue;
+	private const double Epsilon = 1e-10;
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void ga(std.u* _this, std.u* _Right);
+	public static extern void assign(std._DebugHeapBasicString* _this, std._DebugHeapBasicString* _Right);
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void fh(int _Ptr);
+	public static extern void _Incref(int _Ptr);
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void* fi(int _Ptr);
+	public static extern void* _Decref(int _Ptr);
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void jj(void* _Ptr);
+	public static extern void put(std.basic_ostream* _Ostr, sbyte _Ch);
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void gc(std.m* _Ostr, sbyte _Ch);
+	public static extern void flush(std.basic_ostream* _Ostr);
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void gd(std.m* _Ostr);
+	public static extern void _Eos(std.basic_string* _this, uint _Newsize);
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void hi(std.d* _this, uint _Newsize);
+	public static extern void _Eos(std._DebugHeapBasicString* _this, uint _Newsize);
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void hn(std.u* _this, uint _Newsize);
+	public static extern void _Copy(std.basic_string* _this, uint _Newsize, uint _Oldlen);
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void it(std.d* _this, uint _Newsize, uint _Oldlen);
+	public static extern void _Copy(std._DebugHeapBasicString* _this, uint _Newsize, uint _Oldlen);
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void iw(std.u* _this, uint _Newsize, uint _Oldlen);
+	public static extern std.basic_string* assign(std.basic_string* _this, sbyte* _Ptr, uint _Count);
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern std.d* gi(std.d* _this, sbyte* _Ptr, uint _Count);
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern void fw(std.d* _this, sbyte* _Ptr);
+	public static extern void basic_string_ctor(std.basic_string* _this, sbyte* _Ptr);
 }

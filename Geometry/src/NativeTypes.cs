@@ -12,24 +12,24 @@ namespace std
 		internal struct id {}
 	}
 	internal struct _Locinfo {}
-	internal struct c {}
+	internal struct invalid_argument {}
 	internal struct _DebugHeapString {}
-	internal struct u {}
+	internal struct _DebugHeapBasicString {}
 	internal struct _Timevec {}
-	internal struct m
+	internal struct basic_ostream
 	{
 		internal struct sentry {}
 	}
-	internal struct d {}
-	internal struct aa {}
-	internal struct ab {}
-	internal struct t {}
-	internal struct s {}
-	internal struct ac {}
-	internal struct ad {}
-	internal struct y {}
-	internal struct z {}
-	internal struct ae {}
+	internal struct basic_string {}
+	internal struct basic_ios {}
+	internal struct basic_streambuf {}
+	internal struct _DebugHeapAllocator {}
+	internal struct allocator {}
+	internal struct _String_alloc {}
+	internal struct _DebugHeapString_alloc {}
+	internal struct _Sentry_base {}
+	internal struct num_put {}
+	internal struct numpunct {}
 }
 
 internal struct bad_cast {}
@@ -38,7 +38,7 @@ internal struct _Cvtvec {}
 internal struct _s__ThrowInfo {}
 
 // A point: latitude, then longitude (Module.Lat, Module.Long).
-internal struct r
+internal struct GeoPoint
 {
 	public double lat;
 	public double lng;
