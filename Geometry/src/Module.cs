@@ -142,15 +142,15 @@ internal unsafe partial class Module
 	}
 	public static sbyte* _Traits_copy(sbyte* _First1, sbyte* _First2, uint _Count)
 	{
-		return (sbyte*)memcpy((void*)_First1, (void*)_First2, _Count);
+		return (sbyte*)memcpy(_First1, _First2, _Count);
 	}
 	public static sbyte* _Traits_move(sbyte* _First1, sbyte* _First2, uint _Count)
 	{
-		return (sbyte*)memmove((void*)_First1, (void*)_First2, _Count);
+		return (sbyte*)memmove(_First1, _First2, _Count);
 	}
 	public static sbyte* _Traits_assign(sbyte* _First, uint _Count, sbyte _Ch)
 	{
-		return (sbyte*)memset((void*)_First, (int)_Ch, _Count);
+		return (sbyte*)memset(_First, _Ch, _Count);
 	}
 	public static int _Traits_to_int_type(sbyte* _Ch)
 	{
@@ -159,7 +159,7 @@ internal unsafe partial class Module
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static bool _Traits_eq(int* _Left, int* _Right)
 	{
-		return *_Left == *_Right ? true : false;
+		return *_Left == *_Right;
 	}
 	public static int _Traits_eof()
 	{
@@ -186,13 +186,11 @@ internal unsafe partial class Module
 	{
 		*(int*)_this = *(int*)_Right;
 		*(int*)_Right = 0;
-		std._Timevec* _Left = _this;
-		return _Left;
+		return _this;
 	}
 	public static lconv* _Locinfo_lconv_get(std._Locinfo* _this)
 	{
-		lconv* result = localeconv();
-		return result;
+		return localeconv();
 	}
 	[SpecialName]
 	public static std.locale.id* id_ctor(std.locale.id* _this, uint _Val)
@@ -221,13 +219,12 @@ internal unsafe partial class Module
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static bool ios_base_good(std.ios_base* _this)
 	{
-		return ios_base_rdstate(_this) == 0 ? true : false;
+		return ios_base_rdstate(_this) == 0;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static bool ios_base_fail(std.ios_base* _this)
 	{
-		int _State_ = ios_base_rdstate(_this) & 6;
-		return _State_ != 0 ? true : false;
+		return (ios_base_rdstate(_this) & 6) != 0;
 	}
 	public static int ios_base_flags(std.ios_base* _this)
 	{
@@ -250,15 +247,13 @@ internal unsafe partial class Module
 	public static std.locale* ios_base_getloc(std.ios_base* _this, std.locale* _Newlocale)
 	{
 		locale_copy_ctor(_Newlocale, *(std.locale**)((nint)_this + IosLocaleOffset));
-		std.locale* _Left = _Newlocale;
-		return _Left;
+		return _Newlocale;
 	}
 	public static std.basic_ostream* _System_endl(std.basic_ostream* _Ostr)
 	{
 		put(_Ostr, 10);
 		flush(_Ostr);
-		std.basic_ostream* _Left = _Ostr;
-		return _Left;
+		return _Ostr;
 	}
 	public static void _System_string_dtor(std.basic_string* _this)
 	{
@@ -332,8 +327,7 @@ internal unsafe partial class Module
 	}
 	public static std.basic_string* assign(std.basic_string* _this, sbyte* _Ptr)
 	{
-		std.basic_string* result = assign(_this, _Ptr, _Traits_length(_Ptr));
-		return result;
+		return assign(_this, _Ptr, _Traits_length(_Ptr));
 	}
 	public static void tidy_(std.basic_string* _this, [MarshalAs(UnmanagedType.U1)] bool _Built, uint _Newsize)
 	{
@@ -464,7 +458,7 @@ internal unsafe partial class Module
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static bool sentry__ok(std.basic_ostream.sentry* _this)
 	{
-		return *(byte*)((nint)_this + SentryOkOffset) != 0 ? true : false;
+		return *(byte*)((nint)_this + SentryOkOffset) != 0;
 	}
 	[SpecialName]
 	public static std._Sentry_base* sentry_ctor(std._Sentry_base* _this, std.basic_streambuf* _Sb)
@@ -476,12 +470,11 @@ internal unsafe partial class Module
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static bool _Sentry_base__Ok(std._Sentry_base* _this)
 	{
-		return *(byte*)_this != 0 ? true : false;
+		return *(byte*)_this != 0;
 	}
 	public static std.basic_string* assign(std.basic_string* _this, std.basic_string* _Right)
 	{
-		std.basic_string* result = assign(_this, _Right, 0, npos);
-		return result;
+		return assign(_this, _Right, 0, npos);
 	}
 	public static std.basic_string* erase(std.basic_string* _this, uint _Off, uint _Count)
 	{
@@ -529,7 +522,7 @@ internal unsafe partial class Module
 		{
 			_Eos(_this, 0);
 		}
-		return 0U < _Newsize ? true : false;
+		return 0U < _Newsize;
 	}
 	public static sbyte* _Myptr(std.basic_string* _this)
 	{
@@ -598,7 +591,7 @@ internal unsafe partial class Module
 		{
 			_Eos(_this, 0);
 		}
-		return 0U < _Newsize ? true : false;
+		return 0U < _Newsize;
 	}
 	public static sbyte* _Myptr(std._DebugHeapBasicString* _this)
 	{
@@ -627,69 +620,66 @@ internal unsafe partial class Module
 	}
 	public static sbyte* _Ffmt(std.num_put* _this, sbyte* _Fmt, sbyte _Spec, int _Flags)
 	{
-		sbyte* p;
-		p = _Fmt;
+		sbyte* p = _Fmt;
 		*p = (sbyte)'%';
-		p = (sbyte*)((nint)p + 1);
+		p++;
 		if ((_Flags & 32) != 0)
 		{
 			*p = (sbyte)'+';
-			p = (sbyte*)((nint)p + 1);
+			p++;
 		}
 		if ((_Flags & 16) != 0)
 		{
 			*p = (sbyte)'#';
-			p = (sbyte*)((nint)p + 1);
+			p++;
 		}
 		*p = (sbyte)'.';
-		p = (sbyte*)((nint)p + 1);
+		p++;
 		*p = (sbyte)'*';
-		p = (sbyte*)((nint)p + 1);
+		p++;
 		if (_Spec != 0)
 		{
 			*p = _Spec;
-			p = (sbyte*)((nint)p + 1);
+			p++;
 		}
 		*p = (sbyte)((_Flags & 12288) == 8192 ? 'f' : (_Flags & 12288) == 4096 ? 'e' : 'g');
-		p = (sbyte*)((nint)p + 1);
+		p++;
 		*p = (sbyte)'\0';
-		sbyte* result = _Fmt;
-		return result;
+		return _Fmt;
 	}
 	public static sbyte* _Ifmt(std.num_put* _this, sbyte* _Fmt, sbyte* _Spec, int _Flags)
 	{
 		sbyte* p = _Fmt;
 		*p = (sbyte)'%';
-		p = (sbyte*)((nint)p + 1);
+		p++;
 		if ((_Flags & 32) != 0)
 		{
 			*p = (sbyte)'+';
-			p = (sbyte*)((nint)p + 1);
+			p++;
 		}
 		if ((_Flags & 8) != 0)
 		{
 			*p = (sbyte)'#';
-			p = (sbyte*)((nint)p + 1);
+			p++;
 		}
 		if (*_Spec != (sbyte)'L')
 		{
 			*p = *_Spec;
-			p = (sbyte*)((nint)p + 1);
+			p++;
 		}
 		else
 		{
 			*p = (sbyte)'I';
-			p = (sbyte*)((nint)p + 1);
+			p++;
 			*p = (sbyte)'6';
-			p = (sbyte*)((nint)p + 1);
+			p++;
 			*p = (sbyte)'4';
-			p = (sbyte*)((nint)p + 1);
+			p++;
 		}
 		*p = (_Flags & 3584) == 1024 ? (sbyte)'o' : (_Flags & 3584) == 2048 ? ((_Flags & 4) == 0 ? (sbyte)'x' : (sbyte)'X') : _Spec[1];
-		p = (sbyte*)((nint)p + 1);
+		p++;
 		*p = (sbyte)'\0';
-		sbyte* result = _Fmt;
-		return result;
+		return _Fmt;
 	}
 	public static sbyte decimal_point(std.numpunct* _this)
 	{
@@ -702,20 +692,17 @@ internal unsafe partial class Module
 	public static std.basic_string* grouping(std.numpunct* _this, std.basic_string* _Left)
 	{
 		basic_string_ctor(_Left, *(sbyte**)((nint)_this + NumpunctGroupingOffset));
-		std.basic_string* result = _Left;
-		return result;
+		return _Left;
 	}
 	public static std.basic_string* falsename(std.numpunct* _this, std.basic_string* _Left)
 	{
 		basic_string_ctor(_Left, *(sbyte**)((nint)_this + NumpunctFalsenameOffset));
-		std.basic_string* result = _Left;
-		return result;
+		return _Left;
 	}
 	public static std.basic_string* truename(std.numpunct* _this, std.basic_string* _Left)
 	{
 		basic_string_ctor(_Left, *(sbyte**)((nint)_this + NumpunctTruenameOffset));
-		std.basic_string* result = _Left;
-		return result;
+		return _Left;
 	}
 	public static std.basic_string* append(std.basic_string* _this, uint _Count, sbyte _Ch)
 	{
@@ -758,8 +745,7 @@ internal unsafe partial class Module
 	}
 	public static sbyte* at(std.basic_string* _this, uint _Off)
 	{
-		sbyte* result = _Myptr(_this) + (int)_Off;
-		return result;
+		return _Myptr(_this) + (int)_Off;
 	}
 	public static uint max_size(std.basic_string* _this)
 	{
@@ -778,16 +764,16 @@ internal unsafe partial class Module
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static bool _Inside(std.basic_string* _this, sbyte* _Ptr)
 	{
-		int result;
-		if ((nuint)(nint)_Ptr < (nuint)(nint)_Myptr(_this) || (nuint)((nint)_Myptr(_this) + (int)c_size(_this)) <= (nuint)(nint)_Ptr)
+		bool result;
+		if (_Ptr < _Myptr(_this) || _Myptr(_this) + c_size(_this) <= _Ptr)
 		{
-			result = 0;
+			result = false;
 		}
 		else
 		{
-			result = 1;
+			result = true;
 		}
-		return result != 0;
+		return result;
 	}
 	public static uint max_size(std._DebugHeapBasicString* _this)
 	{
@@ -879,29 +865,29 @@ internal unsafe partial class Module
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static bool _Disjoint(GeoPoint* rec_p0, GeoPoint* rec_p1, GeoPoint* p0, GeoPoint* p1)
 	{
-		int result;
+		bool result;
 		if (((double*)p0)[Lat] < ((double*)p1)[Lat])
 		{
 			if (((double*)p0)[Long] < ((double*)p1)[Long])
 			{
 				if (((double*)p0)[Lat] >= ((double*)rec_p1)[Lat] || ((double*)p0)[Long] >= ((double*)rec_p1)[Long] || ((double*)p1)[Lat] < ((double*)rec_p0)[Lat] || ((double*)p1)[Long] < ((double*)rec_p0)[Long])
 				{
-					result = 1;
+					result = true;
 				}
 				else
 				{
-					result = 0;
+					result = false;
 				}
 			}
 			else
 			{
 				if (((double*)p0)[Lat] >= ((double*)rec_p1)[Lat] || ((double*)p0)[Long] < ((double*)rec_p0)[Long] || ((double*)p1)[Lat] < ((double*)rec_p0)[Lat] || ((double*)p1)[Long] >= ((double*)rec_p1)[Long])
 				{
-					result = 1;
+					result = true;
 				}
 				else
 				{
-					result = 0;
+					result = false;
 				}
 			}
 		}
@@ -911,53 +897,53 @@ internal unsafe partial class Module
 			{
 				if (((double*)p0)[Lat] < ((double*)rec_p0)[Lat] || ((double*)p0)[Long] >= ((double*)rec_p1)[Long] || ((double*)p1)[Lat] >= ((double*)rec_p1)[Lat] || ((double*)p1)[Long] < ((double*)rec_p0)[Long])
 				{
-					result = 1;
+					result = true;
 				}
 				else
 				{
-					result = 0;
+					result = false;
 				}
 			}
 			else
 			{
 				if (((double*)p0)[Lat] < ((double*)rec_p0)[Lat] || ((double*)p0)[Long] < ((double*)rec_p0)[Long] || ((double*)p1)[Lat] >= ((double*)rec_p1)[Lat] || ((double*)p1)[Long] >= ((double*)rec_p1)[Long])
 				{
-					result = 1;
+					result = true;
 				}
 				else
 				{
-					result = 0;
+					result = false;
 				}
 			}
 		}
-		return result != 0;
+		return result;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static bool _Inside(GeoPoint* rec_p0, GeoPoint* rec_p1, GeoPoint* p0, GeoPoint* p1)
 	{
-		int result;
+		bool result;
 		if (((double*)p0)[Lat] < ((double*)p1)[Lat])
 		{
 			if (((double*)p0)[Long] < ((double*)p1)[Long])
 			{
 				if (((double*)p0)[Lat] >= ((double*)rec_p0)[Lat] && ((double*)p0)[Long] >= ((double*)rec_p0)[Long] && ((double*)p1)[Lat] <= ((double*)rec_p1)[Lat] && ((double*)p1)[Long] <= ((double*)rec_p1)[Long])
 				{
-					result = 1;
+					result = true;
 				}
 				else
 				{
-					result = 0;
+					result = false;
 				}
 			}
 			else
 			{
 				if (((double*)p0)[Lat] >= ((double*)rec_p0)[Lat] && ((double*)p0)[Long] <= ((double*)rec_p1)[Long] && ((double*)p1)[Lat] <= ((double*)rec_p1)[Lat] && ((double*)p1)[Long] >= ((double*)rec_p0)[Long])
 				{
-					result = 1;
+					result = true;
 				}
 				else
 				{
-					result = 0;
+					result = false;
 				}
 			}
 		}
@@ -967,26 +953,26 @@ internal unsafe partial class Module
 			{
 				if (((double*)p0)[Lat] <= ((double*)rec_p1)[Lat] && ((double*)p0)[Long] >= ((double*)rec_p0)[Long] && ((double*)p1)[Lat] >= ((double*)rec_p0)[Lat] && ((double*)p1)[Long] <= ((double*)rec_p1)[Long])
 				{
-					result = 1;
+					result = true;
 				}
 				else
 				{
-					result = 0;
+					result = false;
 				}
 			}
 			else
 			{
 				if (((double*)p0)[Lat] <= ((double*)rec_p1)[Lat] && ((double*)p0)[Long] <= ((double*)rec_p1)[Long] && ((double*)p1)[Lat] >= ((double*)rec_p0)[Lat] && ((double*)p1)[Long] >= ((double*)rec_p0)[Long])
 				{
-					result = 1;
+					result = true;
 				}
 				else
 				{
-					result = 0;
+					result = false;
 				}
 			}
 		}
-		return result != 0;
+		return result;
 	}
 	public static int _Locate(GeoPoint* lp, GeoPoint* up, GeoPoint* p)
 	{
@@ -1011,16 +997,16 @@ internal unsafe partial class Module
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static bool _Between_segments(GeoPoint* s1p1, GeoPoint* s1p2, GeoPoint* s2p1, GeoPoint* s2p2)
 	{
-		int result;
+		bool result;
 		if (_Between(s1p1, s1p2, s2p1, s2p2) && _Between(s2p1, s2p2, s1p1, s1p2))
 		{
-			result = 1;
+			result = true;
 		}
 		else
 		{
-			result = 0;
+			result = false;
 		}
-		return result != 0;
+		return result;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static bool isIntersecting(GeoPoint* s1p1, GeoPoint* s1p2, GeoPoint* s2p1, GeoPoint* s2p2, GeoPoint* p)
@@ -1033,59 +1019,58 @@ internal unsafe partial class Module
 		double dLong1 = ((double*)s1p2)[Long] - ((double*)s1p1)[Long];
 		dLong2 = ((double*)s2p2)[Long] - ((double*)s2p1)[Long];
 		det = dLong2 * dLat1 - dLat2 * dLong1;
-		int result;
+		bool result;
 		if (det == 0d)
 		{
-			result = 0;
+			result = false;
 		}
 		else
 		{
 			s = dLong1 * (((double*)s2p1)[Lat] - ((double*)s1p1)[Lat]) - dLat1 * (((double*)s2p1)[Long] - ((double*)s1p1)[Long]);
 			((double*)p)[Lat] = ((double*)s2p1)[Lat] + s * (((double*)s2p2)[Lat] - ((double*)s2p1)[Lat]) / det;
 			((double*)p)[Long] = ((double*)s2p1)[Long] + s * (((double*)s2p2)[Long] - ((double*)s2p1)[Long]) / det;
-			result = 1;
+			result = true;
 		}
-		return result != 0;
+		return result;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static bool _Lexcompare(GeoPoint* _Left, GeoPoint* _Right)
 	{
-		int result;
+		bool result;
 		if (!(((double*)_Left)[Long] < ((double*)_Right)[Long]))
 		{
 			if (((double*)_Right)[Long] < ((double*)_Left)[Long] || !(((double*)_Left)[Lat] < ((double*)_Right)[Lat]))
 			{
-				result = 0;
+				result = false;
 			}
 			else
 			{
-				result = 1;
+				result = true;
 			}
 		}
 		else
 		{
-			result = 1;
+			result = true;
 		}
-		return result != 0;
+		return result;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static bool _Between(GeoPoint* l_p1, GeoPoint* l_p2, GeoPoint* s_p1, GeoPoint* s_p2)
 	{
-		int result;
+		bool result;
 		if (_Ccw(l_p1, l_p2, s_p1) == _Ccw(l_p1, l_p2, s_p2))
 		{
-			result = 0;
+			result = false;
 		}
 		else
 		{
-			result = 1;
+			result = true;
 		}
-		return result != 0;
+		return result;
 	}
 	public static int _Ccw(GeoPoint* p0, GeoPoint* p1, GeoPoint* p)
 	{
-		int result = _Ccw_sign(p0, p1, p);
-		return result;
+		return _Ccw_sign(p0, p1, p);
 	}
 	public static int _Ccw_sign(GeoPoint* p0, GeoPoint* p1, GeoPoint* p2)
 	{
@@ -1110,7 +1095,6 @@ internal unsafe partial class Module
 	}
 	public static double _Cross(GeoPoint* p0, GeoPoint* p1, GeoPoint* p2, double __unnamed003)
 	{
-		double relation = (((double*)p0)[Long] - ((double*)p2)[Long]) * (((double*)p1)[Lat] - ((double*)p2)[Lat]) - (((double*)p1)[Long] - ((double*)p2)[Long]) * (((double*)p0)[Lat] - ((double*)p2)[Lat]);
-		return relation;
+		return (((double*)p0)[Long] - ((double*)p2)[Long]) * (((double*)p1)[Lat] - ((double*)p2)[Lat]) - (((double*)p1)[Long] - ((double*)p2)[Long]) * (((double*)p0)[Lat] - ((double*)p2)[Lat]);
 	}
 }
