@@ -32,7 +32,7 @@ namespace GDalGIS
 		
 		[DllImport ("gdal12.dll",
 			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
-		public static extern IntPtr OGR_DS_ExecuteSQL(IntPtr hDS,[MarshalAs(UnmanagedType.LPStr)] string pszName, IntPtr filter, [MarshalAs(UnmanagedType.LPStr)] string sql_dial);
+		public static extern IntPtr OGR_DS_ExecuteSQL(IntPtr hDS,[MarshalAs(UnmanagedType.LPStr)] string pszStatement, IntPtr filter, [MarshalAs(UnmanagedType.LPStr)] string sql_dial);
 				
 		[DllImport ("gdal12.dll",
 			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
@@ -123,14 +123,14 @@ namespace GDalGIS
 		
 		[DllImport ("gdal12.dll",
 			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
-		public static extern int OGR_G_GetGeometryType(IntPtr feature_h);
+		public static extern int OGR_G_GetGeometryType(IntPtr geom_h);
 
 		[DllImport ("gdal12.dll", EntryPoint="OGR_G_GetGeometryName",
 			CharSet=CharSet.Ansi, CallingConvention=CallingConvention.Cdecl)]
-		public static extern IntPtr OGR_G_GetGeometryName_api(IntPtr feature_h);
-		public static string OGR_G_GetGeometryName(IntPtr feature_h)
+		public static extern IntPtr OGR_G_GetGeometryName_api(IntPtr geom_h);
+		public static string OGR_G_GetGeometryName(IntPtr geom_h)
 		{
-			return Marshal.PtrToStringAnsi(OGR_G_GetGeometryName_api(feature_h));
+			return Marshal.PtrToStringAnsi(OGR_G_GetGeometryName_api(geom_h));
 		}
 		
 		[DllImport ("gdal12.dll",

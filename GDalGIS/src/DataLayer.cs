@@ -132,10 +132,10 @@ namespace GDalGIS
 			return true;
 		}
 
-		private int createPointItem(IntPtr ext_ring_h,GeomModel.CanvasLayer lay)
+		private int createPointItem(IntPtr geom_h,GeomModel.CanvasLayer lay)
 		{
-			float x=Api.OGR_G_GetX( ext_ring_h, 0 );
-			float y=Api.OGR_G_GetY( ext_ring_h, 0 );
+			float x=Api.OGR_G_GetX( geom_h, 0 );
+			float y=Api.OGR_G_GetY( geom_h, 0 );
 			GeomModel.PointCanvasItem shape_item=new
 				GeomModel.PointCanvasItem(x,y,4,lay);
 			int set_id=m_canvas_model.Add(shape_item);   
@@ -145,10 +145,10 @@ namespace GDalGIS
 		private int createPolygonItem(IntPtr poGeometry,GeomModel.CanvasLayer lay)
 		{
 
-			int nGeomIndx=Api.OGR_G_GetGeometryCount(poGeometry);
+			int sub_geom_count=Api.OGR_G_GetGeometryCount(poGeometry);
 			IntPtr cur_geom_h=poGeometry;
 			int set_id=0;
-			if(nGeomIndx>0)
+			if(sub_geom_count>0)
 			{
 				cur_geom_h=Api.OGR_G_GetGeometryRef(poGeometry,0);
 			}

@@ -153,8 +153,8 @@ namespace GDalGIS
 			for(int lay_id=0;lay_id<nLayer;lay_id++)
 			{	
 				IntPtr hLayer = Api.OGR_DS_GetLayer( hDS, lay_id );
-				IntPtr  pApi = Api.OGR_L_GetLayerDefn( hLayer );
-				string layer_name=Api.OGR_FD_GetName(pApi);
+				IntPtr  layer_def_h = Api.OGR_L_GetLayerDefn( hLayer );
+				string layer_name=Api.OGR_FD_GetName(layer_def_h);
 				DataLayer lay=new DataLayer(hLayer,ds,m_canvas_model,layer_name);
 				m_layer_to_data_sources.Add(layer_name,hDS);
 				m_layers.Add(layer_name,lay);
