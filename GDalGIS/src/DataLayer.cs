@@ -301,7 +301,7 @@ namespace GDalGIS
 			
 			if((indx>m_first_row)&&(indx<m_last_row))
 				return indx-m_first_row;
-			int new_first_row=indx-(int)m_rows_num/2;
+			int new_first_row=indx-m_rows_num/2;
 			if(new_first_row<0) new_first_row=0;
 			
 			if(readRows(new_first_row,m_rows_num)==true)

@@ -8,7 +8,7 @@ namespace WorkSpace
 		{
 			RichTextBox	text_box = new RichTextBox();
 			text_box.Text = cntrl_name;
-			return (Control)text_box;
+			return text_box;
 		}
 	}
 }

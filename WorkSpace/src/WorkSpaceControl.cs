@@ -295,7 +295,7 @@ namespace WorkSpace
 
 			q.Enqueue(m_wsp);
 			int n = 0;
-			records.Add(n++, (WorkSpacePanel)m_wsp);
+			records.Add(n++, m_wsp);
 			int instance = 0;
 			
 			while (q.Count>0)
