@@ -173,7 +173,7 @@ internal unsafe partial class Module
 	[SpecialName]
 	public static std._DebugHeapString* _DebugHeapString_oassign(std._DebugHeapString* _this, std._DebugHeapString* _Right)
 	{
-		assign((std._DebugHeapBasicString*)_this, (std._DebugHeapBasicString*)_Right);
+		assign((std._DebugHeapBasicString*)_this, (std._DebugHeapBasicString*)_Right, 0, npos);
 		return _this;
 	}
 	[SpecialName]
